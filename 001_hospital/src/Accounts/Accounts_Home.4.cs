@@ -1,0 +1,159 @@
+using control_panel;
+using hospital.Dialogs;
+using hospital.Reports;
+using hospital.Shared;
+using mysql.fondation;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace hospital.Accounts
+{
+	public partial class Accounts_Home : Form
+	{
+		/// <summary>
+		/// On view_details, display the details of the clicked invoice/receipt
+		/// </summary>
+		private void viewDetailsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			// Zero means no receipt is selected, so nothing is opened.
+			if (this.r_id == 0)
+			{
+				return;
+			}
+			diareceiptdetails _diareceiptdetail = new diareceiptdetails(this.r_id);
+		}
+		/// <summary>
+		/// Print the selected receipt
+		/// </summary>
+		private void printToolStripMenuItem1_Click(object sender, EventArgs e)
+		{
+			// The receipt's amounts are kept in shared fields of functions, where they stay until
+			// the next print replaces them.
+			System.Data.DataTable dataTable = functions.conn.fetch_data(string.Concat("Select * From pay_invoice Where r_id = ", this.r_id));
+			functions.cost_payable = functions.Val(functions.conn.get_value(string.Concat("Select total_amount From pay_receipt Where r_id = ", this.r_id)));
+			functions.paid_amount = functions.Val(functions.conn.get_value(string.Concat("Select issued From pay_receipt Where r_id = ", this.r_id)));
+			functions.discount = functions.Val(functions.conn.get_value(string.Concat("Select discount From pay_receipt Where r_id = ", this.r_id)));
+			// The grid must be empty because rows are filled by the same index i as the data rows.
+			this.dgrx.Rows.Clear();
+			for (int i = 0; i < dataTable.Rows.Count; i++)
+			{
+				// A row that fails is written to the console and the loop goes on to the next.
+				try
+				{
+					DataGridView dataGridView = this.dgrx;
+					DataRow item = dataTable.Rows[i];
+					dataGridView.Rows.Add();
+					// Besides the visible cells, each row carries sl_id, ordered_by and cost in
+					// its header and tags.
+					dataGridView.Rows[i].HeaderCell.Value = item["sl_id"].ToString();
+					dataGridView.Rows[i].HeaderCell.Tag = item["ordered_by"].ToString();
+					dataGridView.Rows[i].Tag = item["cost"].ToString();
+					dataGridView.Rows[i].ErrorText = "";
+					dataGridView.Rows[i].Cells[0].Value = item["item"].ToString();
+					dataGridView.Rows[i].Cells[1].Value = item["qty"].ToString();
+					dataGridView.Rows[i].Cells[2].Value = item["cost"].ToString();
+				}
+				catch (Exception _Exception)
+				{
+					Console.WriteLine(_Exception.Message);
+				}
+			}
+			Receipt _Receipt = new Receipt(this.name, this.dgrx);
+		}
+
+
+		private void chkreceipts_CheckedChanged(object sender, EventArgs e)
+		{
+			// This keeps exactly one box checked. The echoed change event sets this box to the
+			// value it already has, so the events stop there.
+			this.chkinvoices.Checked = !this.chkreceipts.Checked;
+			this.Reports();
+		}
+
+		private void chkinvoices_CheckedChanged(object sender, EventArgs e)
+		{
+			// Reports is not called here, because this change makes chkreceipts change, and its
+			// handler reloads.
+			this.chkreceipts.Checked = !this.chkinvoices.Checked;
+		}
+
+
+
+		private void txtreports_TextChanged(object sender, EventArgs e)
+		{
+			this.Reports();
+		}
+
+		private void cmbLimit_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.Load_Accounts();
+		}
+
+		private void txtsearchpts_TextChanged(object sender, EventArgs e)
+		{
+			this.Load_Accounts();
+		}
+
+		private void checkBox1_CheckedChanged(object sender, EventArgs e)
+		{
+			this.Queue();
+		}
+
+		private void textBox1_TextChanged(object sender, EventArgs e)
+		{
+			this.Queue();
+		}
+
+		private void chkZeroBalances_CheckedChanged(object sender, EventArgs e)
+		{
+			// Filtering by zero balances switches the view to patients before reloading.
+			this.rdbpatients.Checked = true;
+			this.Load_Accounts();
+		}
+
+		private void cmbPatientLimit_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.Queue();
+		}
+
+		private void chkOTC_CheckedChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			PrintPreview _PrintPreview = new PrintPreview(this.lsvOtc, "OTC SALES RECORDS RECEIPTS : FROM " + this.dtpfrom.Text + " TO " + this.dtpTo.Text);
+		}
+
+		private void tsOtcSales_Click(object sender, EventArgs e)
+		{
+			this.tbc.SelectedTab = this.tpOTCSALESR;
+		}
+
+		private void txtSearchOTC_TextChanged(object sender, EventArgs e)
+		{
+			this.load_otp_sales();
+		}
+
+		private void dtpTo_ValueChanged(object sender, EventArgs e)
+		{
+			this.load_otp_sales();
+		}
+
+		private void dtpfrom_ValueChanged(object sender, EventArgs e)
+		{
+			this.load_otp_sales();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if ((!disposing ? false : this.components != null))
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
