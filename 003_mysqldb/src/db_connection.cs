@@ -145,6 +145,40 @@ namespace mysql_db
                 return false;
             }
         }
+        //method to execute a non query statement with its values bound to @0, @1, ...
+        public bool Execute(string sql, params object[] values)
+        {
+            try
+            {
+                MySqlConnection conn = new MySqlConnection();
+                conn.ConnectionString = conn_string;
+
+                conn.Open();
+
+                MySqlCommand comm = new MySqlCommand(sql, conn);
+                Bind(comm, values);
+                comm.ExecuteNonQuery();
+
+                comm.Dispose();
+                conn.Dispose();
+                conn.Close();
+                return true;
+            }
+            catch (MySqlException ex)
+            {
+                WriteFile(temp_path + @"\allaria\log.txt", DateTime.Now.ToString() + ": " + ex.Message);
+                Console.WriteLine("Error:" + ex.Message);
+                return false;
+            }
+        }
+
+        //binds the values of a statement to @0, @1, ...
+        private static void Bind(MySqlCommand comm, object[] values)
+        {
+            for (int i = 0; i < values.Length; i++)
+                comm.Parameters.AddWithValue("@" + i, values[i] ?? DBNull.Value);
+        }
+
         //mthod to log errors
         public void Log_Error(string system, string error)
         {
@@ -168,6 +202,32 @@ namespace mysql_db
                 // The value comes from the first column of the last row. An empty result indexes
                 // row -1 and throws, and DBNull becomes "". Both return "", so callers cannot tell
                 // them apart.
+                value = tbl.Rows[tbl.Rows.Count - 1][0].ToString();
+
+                tbl.Dispose();
+            }
+            catch (Exception ex)
+            {
+                WriteFile(temp_path + @"\allaria\log.txt", DateTime.Now.ToString() + ": " + ex.Message);
+                Console.WriteLine("Error:" + ex.Message);
+                value = "";
+            }
+            return value;
+        }
+
+        //method to fetch a single value, with the statement's values bound to @0, @1, ...
+        public string get_value(string sql, params object[] values)
+        {
+            string value = "";
+            try
+            {
+                DataTable tbl = new DataTable();
+
+                MySqlDataAdapter da = new MySqlDataAdapter(sql, conn_string);
+                Bind(da.SelectCommand, values);
+                da.Fill(tbl);
+                da.Dispose();
+
                 value = tbl.Rows[tbl.Rows.Count - 1][0].ToString();
 
                 tbl.Dispose();
@@ -297,6 +357,28 @@ namespace mysql_db
             try
             {
                 MySqlDataAdapter da = new MySqlDataAdapter(sql, conn_string);
+                da.Fill(tbl);
+                da.Dispose();
+
+                return tbl;
+            }
+            catch (Exception ex)
+            {
+                WriteFile(temp_path + @"\allaria\log.txt", DateTime.Now.ToString() + ": " + ex.Message);
+                Console.WriteLine(sql);
+                Console.WriteLine("Error:" + ex.Message);
+                return tbl;
+            }
+        }
+
+        public DataTable fetch_data(string sql, params object[] values)
+        {
+            DataTable tbl = new DataTable();
+
+            try
+            {
+                MySqlDataAdapter da = new MySqlDataAdapter(sql, conn_string);
+                Bind(da.SelectCommand, values);
                 da.Fill(tbl);
                 da.Dispose();
 

@@ -1,8 +1,6 @@
-using control_panel;
 using hospital.Dialogs;
 using hospital.Reports;
 using hospital.Shared;
-using mysql.fondation;
 using System;
 using System.Collections.Generic;
 using System.Data;
