@@ -675,7 +675,7 @@ namespace hospital.Administrator
                 {
                     // The same pwd value is written on registration in btnReg_Click; keep the two
                     // identical so the message's "1234" holds for both.
-                    functions.conn.Execute("Update s_users Set pwd = '3VX4BLBYYKZYHP7E' Where s_id = " + st_id);
+                    functions.conn.Execute("Update s_users Set pwd = '" + functions.extension.Encryptor("1234") + "' Where s_id = " + st_id);
                     MessageBox.Show(lbluser.Text + "'s password has been reset to 1234", "Done", MessageBoxButtons.OK,
                                     MessageBoxIcon.Information);
                 }
@@ -701,7 +701,7 @@ namespace hospital.Administrator
                     if (!functions.conn.there_exist("Select s_id From s_users", st_id.ToString()))
                     {
                         functions.conn.Execute("Insert Into s_users(s_id, username, pwd) Values(" +
-                                               st_id + ", '" + functions.conn.sql_check(txtusername.Text) + "', '3VX4BLBYYKZYHP7E')");
+                                               st_id + ", '" + functions.conn.sql_check(txtusername.Text) + "', '" + functions.extension.Encryptor("1234") + "')");
                         // Every row's Cells[1].Value must be set before this, because ToString is
                         // called on it. Selecting a staff member fills them all.
                         for (int i = 0; i < dgrRights.Rows.Count; i++)

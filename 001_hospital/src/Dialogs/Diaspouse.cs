@@ -62,6 +62,7 @@ namespace hospital.Dialogs
         {
             this.InitializeComponent();
             this.p_id = patient_id;
+            this.gender = sex;
             this.ShowDialog();
         }
 
