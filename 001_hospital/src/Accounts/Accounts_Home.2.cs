@@ -343,12 +343,12 @@ namespace hospital.Accounts
                 }
                 else if (rdbfamilies.Checked)
                 {
-                    comm = "Select f_id, (Select FORMAT(SUM(debt), 2) As det From visits Left Join patients On visits.p_id = patients.p_id Where patients.f_id = family.f_id) As amount, CONCAT('FAM/', LPAD(CONVERT(family.f_id, CHAR(16)), 6, 0), '/', DATE_FORMAT(_date, '%y')) AS ac_no, f_name, (Select FORMAT(COUNT(p_id), 0) As mm From patients Where patients.f_id = family.f_id) As mem, location, phone, email, address From family  WHERE (Select FORMAT(SUM(debt), 2) As det From visits Where p_id = patients.p_id ) >0 And (patients.sname Like '%" + search + "%' OR patients.onames Like '%" + search + "%' OR patients.p_id Like '%" + search + "%') Order By f_name Asc Limit " + limit;
+                    comm = "Select f_id, (Select FORMAT(SUM(debt), 2) As det From visits Left Join patients On visits.p_id = patients.p_id Where patients.f_id = family.f_id) As amount, CONCAT('FAM/', LPAD(CONVERT(family.f_id, CHAR(16)), 6, 0), '/', DATE_FORMAT(_date, '%y')) AS ac_no, f_name, (Select FORMAT(COUNT(p_id), 0) As mm From patients Where patients.f_id = family.f_id) As mem, location, phone, email, address From family  WHERE f_id In (Select patients.f_id From patients WHERE (Select FORMAT(SUM(debt), 2) As det From visits Where p_id = patients.p_id ) >0 And (patients.sname Like '%" + search + "%' OR patients.onames Like '%" + search + "%' OR patients.p_id Like '%" + search + "%')) Order By f_name Asc Limit " + limit;
 
                 }
                 else
                 {
-                    comm = "Select or_id, (Select FORMAT(SUM(debt), 2) As det From visits Left Join patients On visits.p_id = patients.p_id Where patients.org = org_s.or_id) As amount, CONCAT('CMP/', LPAD(CONVERT(org_s.or_id, CHAR(16)), 6, 0), '/', DATE_FORMAT(_date, '%y')) AS ac_no, or_name, (Select FORMAT(COUNT(p_id), 0) As mm From patients Where patients.org = org_s.or_id) As mem, location, phone, email, address From org_s WHERE (Select FORMAT(SUM(debt), 2) As det From visits Where p_id = patients.p_id ) >0 And (patients.sname Like '%" + search + "%' OR patients.onames Like '%" + search + "%' OR patients.p_id Like '%" + search + "%') Order By or_name Asc Limit " + limit;
+                    comm = "Select or_id, (Select FORMAT(SUM(debt), 2) As det From visits Left Join patients On visits.p_id = patients.p_id Where patients.org = org_s.or_id) As amount, CONCAT('CMP/', LPAD(CONVERT(org_s.or_id, CHAR(16)), 6, 0), '/', DATE_FORMAT(_date, '%y')) AS ac_no, or_name, (Select FORMAT(COUNT(p_id), 0) As mm From patients Where patients.org = org_s.or_id) As mem, location, phone, email, address From org_s WHERE or_id In (Select patients.org From patients WHERE (Select FORMAT(SUM(debt), 2) As det From visits Where p_id = patients.p_id ) >0 And (patients.sname Like '%" + search + "%' OR patients.onames Like '%" + search + "%' OR patients.p_id Like '%" + search + "%')) Order By or_name Asc Limit " + limit;
 
                 }
             }
@@ -487,7 +487,7 @@ namespace hospital.Accounts
 
                 for (int i = 0; i < dtbl1.Rows.Count; i++)
                 {
-                    dtbl = functions.conn.fetch_data("Select IFNULL(v_bill.item, 'Balance'), v_bill.cost, v_bill.tax, IF(v_bill.qty=0, 1, v_bill.qty) AS qty From v_bill Left Join visits On v_bill.v_id = visits.v_id Where p_id = " + dtbl1.Rows[i][0].ToString());
+                    dtbl = functions.conn.fetch_data("Select IFNULL(v_bill.item, 'Balance'), v_bill.cost, v_bill.tax, IF(v_bill.qty=0, 1, v_bill.qty) AS qty, inv_no From v_bill Left Join visits On v_bill.v_id = visits.v_id Where p_id = " + dtbl1.Rows[i][0].ToString());
                     if (dtbl.Rows.Count == 0) continue;
 
 
@@ -502,7 +502,7 @@ namespace hospital.Accounts
 
                 for (int i = 0; i < dtbl1.Rows.Count; i++)
                 {
-                    dtbl = functions.conn.fetch_data("Select IFNULL(v_bill.item, 'Balance'), v_bill.cost, v_bill.tax, IF(v_bill.qty=0, 1, v_bill.qty) As qty From v_bill Left Join visits On v_bill.v_id = visits.v_id Where p_id = " + dtbl1.Rows[i][0].ToString());
+                    dtbl = functions.conn.fetch_data("Select IFNULL(v_bill.item, 'Balance'), v_bill.cost, v_bill.tax, IF(v_bill.qty=0, 1, v_bill.qty) As qty, inv_no From v_bill Left Join visits On v_bill.v_id = visits.v_id Where p_id = " + dtbl1.Rows[i][0].ToString());
                     if (dtbl.Rows.Count == 0) continue;
 
 

@@ -76,11 +76,13 @@ namespace hospital.Shared
                 g.DrawImage(img, leftMargin + (ReceiptWidth - 100) / 2, CurrentY + 5, 100, 70);
             }
 
+            // The logo's room is kept even without a name, so the title never overlaps it.
+            CurrentY = CurrentY + img_y;
             InvTitleHeight = (int)this.ReceiptFont.GetHeight(g);
 
             if (functions.biz_name.Trim(' ') != "")
             {
-                CurrentY = CurrentY + img_y + 10;
+                CurrentY = CurrentY + 10;
                 g.DrawString(functions.biz_name, header1, BlackBrush, leftMargin + (ReceiptWidth - (int)g.MeasureString(functions.biz_name, header1).Width) / 2, CurrentY);
                 CurrentY = CurrentY + (int)header1.GetHeight(g) - InvTitleHeight;
             }
