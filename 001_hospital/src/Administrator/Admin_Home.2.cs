@@ -308,8 +308,8 @@ namespace hospital.Administrator
                     functions.conn.Execute("Insert Into staff_dept(dept) Values('" + functions.conn.sql_check(functions.pass_value) + "')");
             }
             catch(Exception ex) { Console.WriteLine(ex.Message); }
-            cmbsex.Items.Clear();
-            functions.load_combo("Select dept From staff_dept Order By dept Asc", cmbsex);           
+            cmbdept.Items.Clear();
+            functions.load_combo("Select dept From staff_dept Order By dept Asc", cmbdept);           
         }
 
         private void lsviewstaff_Doubleclick(object sender, EventArgs e)

@@ -524,7 +524,7 @@ namespace hospital.Administrator
             {
                 try
                 {
-                    r_id = int.Parse(itm.Tag.ToString());
+                    r_id = int.Parse(itm.SubItems[2].Text);
                     name = itm.SubItems[3].Text;
 
                     if (r_id > 0 && chkreceipts.Checked)
