@@ -10,6 +10,23 @@ namespace hospital.Reception
 {
     public partial class Reception_Home : Form
     {
+        public Reception_Home()
+        {
+            InitializeComponent();
+            cmbthis.SelectedIndex = 0;
+        }
+
+        private void btncalendar_Click(object sender, System.EventArgs e)
+        {
+            new hospital.Dialogs.diacalendar().ShowDialog();
+            Appointments();
+        }
+
+        private void btnspouse_Click(object sender, System.EventArgs e)
+        {
+            int p_id = functions.ConvertToInt(txtPatientId.Text);
+            new hospital.Dialogs.diaspouse(p_id, functions.conn.get_value("SELECT sex FROM patients WHERE p_id = @0", p_id));
+        }
         //=================================================================
 
         #region Patient User Registration
