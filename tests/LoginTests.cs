@@ -1,0 +1,61 @@
+using System.Linq;
+using System.Windows.Forms;
+using hospital;
+using hospital.Administrator;
+using hospital.Shared;
+using Xunit;
+
+public class LoginTests
+{
+    static gate Login(string username, string password, int department)
+    {
+        var g = new gate();
+        g.Show();
+        Ui.Get<TextBox>(g, "txtusername").Text = username;
+        Ui.Get<TextBox>(g, "txtpassword").Text = password;
+        Ui.Get<ComboBox>(g, "cmbdept").SelectedIndex = department - 1;
+        Ui.Answer(() => Ui.Raise(g, "btnlogin_Click"));
+        return g;
+    }
+
+    [Fact]
+    public void Admin_logs_into_Administration()
+    {
+        Ui.Run(() =>
+        {
+            gate g = Login("admin", "1234", 1);
+            Assert.Single(Application.OpenForms.OfType<Admin_Home>());
+            Assert.False(g.Visible);
+            Assert.Equal(1, functions.department);
+        });
+    }
+
+    [Fact]
+    public void Refusals_keep_the_gate_open()
+    {
+        Ui.Run(() =>
+        {
+            gate g = Login("admin", "", 1);
+            Assert.NotEqual("", Ui.Get<ErrorProvider>(g, "err").GetError(Ui.Get<TextBox>(g, "txtpassword")));
+            Login("admin", "4321", 1);
+            functions.conn.Execute("Update s_users Set flag = 0");
+            Login("admin", "1234", 1);
+            functions.conn.Execute("Update s_users Set flag = 1, admin = 0");
+            Login("admin", "1234", 1);
+            Assert.Equal(new[] { "Wrong username or password.", "Your account is locked. Please see the administrator.", "Sorry, access denied." }, Ui.Messages);
+            Assert.Empty(Application.OpenForms.OfType<Admin_Home>());
+        });
+    }
+
+    [Fact]
+    public void A_demo_install_refuses_logins_past_ten()
+    {
+        Ui.Run(() =>
+        {
+            functions.conn.Execute("Update business Set login_times = 10");
+            Login("admin", "1234", 1);
+            Assert.Empty(Application.OpenForms.OfType<Admin_Home>());
+            Assert.Contains("not activated", Ui.Messages.Single());
+        });
+    }
+}
