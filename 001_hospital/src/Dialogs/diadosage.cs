@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using hospital.Shared;
 
@@ -28,21 +27,7 @@ namespace hospital.Dialogs
             lsvdosage.View = View.Details;
             lsvdosage.Columns.Add("", 1);
             lsvdosage.Columns.Add("DOSAGE", 340);
-            try
-            {
-                DataTable dt = functions.conn.fetch_data("Select id, dosage From ph_dosage Where ml_id = @0 Order By id Asc", ml_id);
-                for (int i = 0; i < dt.Rows.Count; i++)
-                {
-                    ListViewItem item = new ListViewItem(dt.Rows[i][0].ToString());
-                    item.Tag = dt.Rows[i][0].ToString();
-                    item.SubItems.Add(dt.Rows[i][1].ToString());
-                    lsvdosage.Items.Add(item);
-                }
-            }
-            catch (Exception exc)
-            {
-                Console.WriteLine(exc.Message);
-            }
+            functions.load_listview("Select id, dosage From ph_dosage Where ml_id = @0 Order By id Asc", lsvdosage, ml_id);
         }
 
         private void btnadd_Click(object sender, EventArgs e)

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using hospital.Shared;
 
@@ -29,22 +28,7 @@ namespace hospital.Dialogs
             lsvmembers.Columns.Add("SEX", 70);
             lsvmembers.Columns.Add("PHONE NO", 110);
             lsvmembers.Columns.Add("BALANCE", 110);
-            try
-            {
-                DataTable dt = functions.conn.fetch_data(sql, id);
-                for (int i = 0; i < dt.Rows.Count; i++)
-                {
-                    ListViewItem item = new ListViewItem(dt.Rows[i][0].ToString());
-                    item.Tag = dt.Rows[i][0].ToString();
-                    for (int j = 1; j < dt.Columns.Count; j++)
-                        item.SubItems.Add(dt.Rows[i][j].ToString());
-                    lsvmembers.Items.Add(item);
-                }
-            }
-            catch (Exception exc)
-            {
-                Console.WriteLine(exc.Message);
-            }
+            functions.load_listview(sql, lsvmembers, id);
         }
     }
 }

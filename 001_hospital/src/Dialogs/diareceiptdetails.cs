@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 using hospital.Shared;
 
@@ -27,22 +26,7 @@ namespace hospital.Dialogs
             lsvdetails.Columns.Add("QTY", 60);
             lsvdetails.Columns.Add("COST", 100);
             lsvdetails.Columns.Add("ORDERED BY", 170);
-            try
-            {
-                DataTable dt = functions.conn.fetch_data(sql, r_id);
-                for (int i = 0; i < dt.Rows.Count; i++)
-                {
-                    ListViewItem item = new ListViewItem(dt.Rows[i][0].ToString());
-                    item.Tag = dt.Rows[i][0].ToString();
-                    for (int j = 1; j < dt.Columns.Count; j++)
-                        item.SubItems.Add(dt.Rows[i][j].ToString());
-                    lsvdetails.Items.Add(item);
-                }
-            }
-            catch (Exception exc)
-            {
-                Console.WriteLine(exc.Message);
-            }
+            functions.load_listview(sql, lsvdetails, r_id);
         }
     }
 }

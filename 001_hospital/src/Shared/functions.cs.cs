@@ -311,14 +311,14 @@ namespace hospital.Shared
 
         }
 
-        public static void load_listview(string sql, ListView lview)
+        public static void load_listview(string sql, ListView lview, params object[] values)
         {
             try
             {
 
                 Cursor.Current = Cursors.AppStarting;
 
-                DataTable dt = conn.fetch_data(sql);
+                DataTable dt = conn.fetch_data(sql, values);
                 ListViewItem item = new ListViewItem();
 
                 for (int i = 0; i < dt.Rows.Count; i++)
