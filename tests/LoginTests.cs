@@ -48,7 +48,7 @@ public class LoginTests
     }
 
     [Fact]
-    public void A_demo_install_refuses_logins_past_ten()
+    public void The_licence_check_refuses_a_demo_past_ten_logins_and_warns_of_an_unactivated_key()
     {
         Ui.Run(() =>
         {
@@ -56,6 +56,12 @@ public class LoginTests
             Login("admin", "1234", 1);
             Assert.Empty(Application.OpenForms.OfType<Admin_Home>());
             Assert.Contains("not activated", Ui.Messages.Single());
+
+            functions.conn.Execute("Update business Set lr = 'NOT-A-KEY'");
+            Login("admin", "1234", 1);
+            bool january = System.DateTime.Today.Month == 1;
+            Assert.Equal(!january, Application.OpenForms.OfType<Admin_Home>().Any());
+            Assert.Contains(january ? "not activated" : "Activation Expires", Ui.Messages.Last());
         });
     }
 }
