@@ -38,8 +38,10 @@ static class Ui
             finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); }
         });
         thread.SetApartmentState(ApartmentState.STA);
+        thread.IsBackground = true;
         thread.Start();
-        thread.Join();
+        // A window that nothing answers would wait for a person: the test fails instead.
+        if (!thread.Join(TimeSpan.FromSeconds(60))) throw new TimeoutException("a window waited for a person: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
         if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
     }
 
