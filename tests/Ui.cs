@@ -41,7 +41,7 @@ static class Ui
         thread.IsBackground = true;
         thread.Start();
         // A window that nothing answers would wait for a person: the test fails instead.
-        if (!thread.Join(TimeSpan.FromSeconds(60))) throw new TimeoutException("a window waited for a person: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.Text)));
+        if (!thread.Join(TimeSpan.FromSeconds(60))) throw new TimeoutException("a window waited for a person");
         if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
     }
 
