@@ -370,7 +370,7 @@ namespace hospital.Administrator
             try
             {
                 Cursor.Current = Cursors.AppStarting;
-                if (!txtreload.Text.EndsWith("inventory")) txtreload.Text = txtreload.Text + "\\" + functions.db_name;
+                if (!txtreload.Text.EndsWith(functions.db_name)) txtreload.Text = txtreload.Text + "\\" + functions.db_name;
                 if (!Directory.Exists(txtreload.Text))
                 {
                     MessageBox.Show("Reloading failed with the error: database not found.", "Failed",
@@ -521,7 +521,7 @@ namespace hospital.Administrator
                         }
                         else
                         {
-                            functions.conn.Execute("Insert Into business(name, address, phone, l_head, logo, slogan, vat, pin) Values('" +
+                            functions.conn.Execute("Insert Into business(name, address, phone, l_head, logo, slogan, vat, pin, inv_prefix) Values('" +
                                 functions.conn.sql_check(txtname.Text) +
                                 "', '" + functions.conn.sql_check(txtaddress.Text) +
                                 "', '" + functions.conn.sql_check(txtphone.Text) +
@@ -529,7 +529,7 @@ namespace hospital.Administrator
                                 "', '" + functions.conn.sql_check(txtlogo.Text) +
                                 "', '" + functions.conn.sql_check(txtslogan.Text) +
                                 "', '" + functions.conn.sql_check(txtVAT.Text) +
-                                "', '" + functions.conn.sql_check(txtPIN.Text) + "')");
+                                "', '" + functions.conn.sql_check(txtPIN.Text) + "', '" + functions.conn.sql_check(txt_inv_prefix.Text) + "')");
                         }
 
                         // double.Parse reads the text in the user's culture, and the invariant
