@@ -522,6 +522,7 @@ namespace hospital.Accounts
             dgr.Rows.Clear();
             v_id = int.Parse(functions.Val(functions.pass_value).ToString());
             lblname.Text = functions.conn.get_value("Select CONCAT(LPAD(CONVERT(patients.p_id, CHAR(16)),6,0), ' :: ', patients.sname, ' ', patients.onames) AS patient From visits Left Join patients On visits.p_id = patients.p_id WHERE visits.v_id = " + v_id.ToString()).ToUpper();
+            balance = functions.Val(functions.conn.get_value("Select debt From visits Where v_id = " + v_id.ToString()));
             if (functions.To_Pay(v_id))
             {
                 DataTable dtbl = functions.conn.fetch_data("Select * From v_bill Where v_id = " + v_id.ToString());
@@ -531,6 +532,7 @@ namespace hospital.Accounts
                     {
                         dgr.Rows.Add();
                         dgr.Rows[i].HeaderCell.Value = dtbl.Rows[i]["b_id"].ToString();
+                        dgr.Rows[i].HeaderCell.Tag = dtbl.Rows[i]["ordered_by"].ToString();
                         dgr.Rows[i].Tag = dtbl.Rows[i]["cost"].ToString();
                         dgr.Rows[i].ErrorText = functions.Tax_IT(dtbl.Rows[i]["tax"].ToString());
                         dgr.Rows[i].Cells[0].Value = dtbl.Rows[i]["item"].ToString();

@@ -282,7 +282,6 @@ namespace hospital.Shared
                 SetReceiptTotal(g);
 
             }
-            g.Dispose();
         }
 
         /// <summary>

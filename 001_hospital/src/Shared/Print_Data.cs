@@ -118,7 +118,6 @@ namespace hospital.Shared
             // Drawn at a single point, so the text wraps only at line breaks already in content.
             // Longer lines keep going to the right.
             g.DrawString(content, ReceiptFont, BlackBrush, leftMargin + 15, CurrentY);
-            g.Dispose();
         }
 
         void SetFooter(System.Drawing.Graphics g)

@@ -232,7 +232,6 @@ namespace hospital.Shared
 				SetReceiptTotal(g);
 			}
 			// This disposes the page's Graphics, so no drawing may follow this call.
-			g.Dispose();
 		}
 		private void SetReceiptTotal(Graphics g)
 		{
