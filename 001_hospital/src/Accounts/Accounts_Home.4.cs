@@ -33,6 +33,7 @@ namespace hospital.Accounts
 			functions.cost_payable = functions.Val(functions.conn.get_value(string.Concat("Select total_amount From pay_receipt Where r_id = ", this.r_id)));
 			functions.paid_amount = functions.Val(functions.conn.get_value(string.Concat("Select issued From pay_receipt Where r_id = ", this.r_id)));
 			functions.discount = functions.Val(functions.conn.get_value(string.Concat("Select discount From pay_receipt Where r_id = ", this.r_id)));
+			functions.payment_receipt_no = this.r_id; functions.otc = 0;
 			// The grid must be empty because rows are filled by the same index i as the data rows.
 			this.dgrx.Rows.Clear();
 			for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -48,7 +49,7 @@ namespace hospital.Accounts
 					dataGridView.Rows[i].HeaderCell.Value = item["sl_id"].ToString();
 					dataGridView.Rows[i].HeaderCell.Tag = item["ordered_by"].ToString();
 					dataGridView.Rows[i].Tag = item["cost"].ToString();
-					dataGridView.Rows[i].ErrorText = "";
+					dataGridView.Rows[i].ErrorText = functions.conn.get_value("Select tax From v_bill Where b_id = " + item["bill_id"]);
 					dataGridView.Rows[i].Cells[0].Value = item["item"].ToString();
 					dataGridView.Rows[i].Cells[1].Value = item["qty"].ToString();
 					dataGridView.Rows[i].Cells[2].Value = item["cost"].ToString();

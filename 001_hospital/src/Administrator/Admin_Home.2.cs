@@ -381,10 +381,10 @@ namespace hospital.Administrator
 				if(txtapaidfor.Text == "" || functions.Val(txtacost.Text) == 0.00)
 					return;
 				
+				if(cmbclassa.Text == "")
+					cmbclassa.Text = "A";
 				if (py_id > 0)
 				{
-					if(cmbclassa.Text == "")
-						cmbclassa.Text = "A";
 					functions.conn.Execute("Update payables Set payable = '" + functions.conn.sql_check(txtapaidfor.Text) + "', payable_at = '" + functions.conn.sql_check(cmbapplieson.Text) + "', taxable = '" + functions.int_value(chkataxable.Checked) + "' Where py_id = " + py_id);
 
 					if(functions.Val(txtacost.Text) != functions.Cost(py_id,cmbclassa.Text))                                 //If the amounts are the same dont update

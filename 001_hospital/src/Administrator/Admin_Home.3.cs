@@ -421,10 +421,10 @@ namespace hospital.Administrator
                 string sql = "";
                 if (chkreceipts.Checked)
                 {
-                    sql = "Select pay_receipt.r_id, DATE_FORMAT(pay_receipt._date, '%d-%b-%Y') AS _on, pay_receipt.r_id As receipt_no, IF(CONCAT(patients.sname, ' ', patients.onames) IS NULL, pay_receipt.p_id, CONCAT(patients.sname, ' ', patients.onames)) AS payer, FORMAT(total_amount, 2), FORMAT(discount, 2), FORMAT(total_tax, 2), FORMAT(issued, 2), FORMAT(GREATEST(issued+discount-total_amount, 0), 2) As _change, FORMAT(GREATEST(total_amount-discount-issued, 0), 2) As bal, IF(mode = 'Cash', '', Concat(mode, ' - ', code)), (Select Concat(staff.sname, ' ', staff.onames) From pay_invoice left Join staff On pay_invoice.ordered_by = staff.s_id Where r_id = pay_receipt.r_id Group By pay_invoice.r_id) As _by FROM pay_receipt Left Join patients On pay_receipt.p_id = patients.p_id Where pay_receipt._date >= '" + dtpreportsfrom.Value.ToString("yyyy-MM-dd H:mm:ss") + "' And pay_receipt._date <= '" + dtpreportsto.Value.ToString("yyyy-MM-dd H:mm:ss") + "' AND pay_receipt.p_id Like '%" + functions.conn.sql_check(p_id) + "%' ORDER By pay_receipt._date Desc, pay_receipt.r_id ASC";
+                    sql = "Select pay_receipt.r_id, DATE_FORMAT(pay_receipt._date, '%d-%b-%Y') AS _on, pay_receipt.r_id As receipt_no, IF(CONCAT(patients.sname, ' ', patients.onames) IS NULL, pay_receipt.p_id, CONCAT(patients.sname, ' ', patients.onames)) AS payer, FORMAT(total_amount, 2), FORMAT(discount, 2), FORMAT(total_tax, 2), FORMAT(issued, 2), FORMAT(GREATEST(issued+discount-total_amount, 0), 2) As _change, FORMAT(GREATEST(total_amount-discount-issued, 0), 2) As bal, IF(mode = 'Cash', '', Concat(mode, ' - ', code)), (Select Concat(staff.sname, ' ', staff.onames) From pay_invoice left Join staff On pay_invoice.ordered_by = staff.s_id Where r_id = pay_receipt.r_id Group By pay_invoice.r_id) As _by FROM pay_receipt Left Join patients On pay_receipt.p_id = patients.p_id Where pay_receipt._date >= '" + dtpreportsfrom.Value.ToString("yyyy-MM-dd H:mm:ss") + "' And pay_receipt._date <= '" + dtpreportsto.Value.ToString("yyyy-MM-dd H:mm:ss") + "' AND pay_receipt.p_id Like '" + (p_id == "" ? "%" : functions.conn.sql_check(p_id)) + "' ORDER By pay_receipt._date Desc, pay_receipt.r_id ASC";
                 }
                 else
-                    sql = "Select pay_invoice.sl_id, DATE_FORMAT(pay_invoice._date, '%d-%b-%Y') AS _on, pay_invoice.r_id As receipt_no, item, FORMAT(cost, 2),  Concat(sname, ' ', onames) As _by From pay_invoice Left Join pay_receipt On pay_invoice.r_id = pay_receipt.r_id Left Join staff On pay_receipt.s_id = staff.s_id Where pay_invoice._date >= '" + dtpreportsfrom.Value.ToString("yyyy-MM-dd H:mm:ss") + "' And pay_invoice._date <= '" + dtpreportsto.Value.ToString("yyyy-MM-dd H:mm:ss") + "' AND pay_receipt.p_id Like '%" + functions.conn.sql_check(p_id) + "%'" + " And (item Like '%" + functions.conn.sql_check(txtreports.Text) + "%' And item Like '%" + functions.conn.sql_check(cmbreports.Text) + "%') Order By pay_invoice.r_id Desc, pay_invoice._date Desc";
+                    sql = "Select pay_invoice.sl_id, DATE_FORMAT(pay_invoice._date, '%d-%b-%Y') AS _on, pay_invoice.r_id As receipt_no, item, FORMAT(cost, 2),  Concat(sname, ' ', onames) As _by From pay_invoice Left Join pay_receipt On pay_invoice.r_id = pay_receipt.r_id Left Join staff On pay_receipt.s_id = staff.s_id Where pay_invoice._date >= '" + dtpreportsfrom.Value.ToString("yyyy-MM-dd H:mm:ss") + "' And pay_invoice._date <= '" + dtpreportsto.Value.ToString("yyyy-MM-dd H:mm:ss") + "' AND pay_receipt.p_id Like '" + (p_id == "" ? "%" : functions.conn.sql_check(p_id)) + "'" + " And (item Like '%" + functions.conn.sql_check(txtreports.Text) + "%' And item Like '%" + functions.conn.sql_check(cmbreports.Text) + "%') Order By pay_invoice.r_id Desc, pay_invoice._date Desc";
 
                 lsvreports.Clear();
                 lsvreports.View = View.Details;
@@ -467,7 +467,7 @@ namespace hospital.Administrator
         {
             if (chkreceipts.Checked)
                 return;
-            txtreports.Text = "";
+            if (cmbreports.Text != "") txtreports.Text = "";
             Reports();
         }
 
@@ -475,7 +475,7 @@ namespace hospital.Administrator
         {
             if (chkreceipts.Checked)
                 return;
-            cmbreports.Text = "";
+            if (txtreports.Text != "") cmbreports.Text = "";
             Reports();
         }
 
@@ -573,6 +573,7 @@ namespace hospital.Administrator
             functions.paid_amount = functions.Val(functions.conn.get_value("Select issued From pay_receipt Where r_id = " + r_id));
             functions.discount = functions.Val(functions.conn.get_value("Select discount From pay_receipt Where r_id = " + r_id));
 
+            functions.payment_receipt_no = r_id; functions.otc = 0;
             dgr.Rows.Clear();
             for (int p = 0; p < tb.Rows.Count; p++)
             {
@@ -583,7 +584,7 @@ namespace hospital.Administrator
                     dgr.Rows[p].HeaderCell.Value = tb.Rows[p]["sl_id"].ToString();
                     dgr.Rows[p].HeaderCell.Tag = tb.Rows[p]["ordered_by"].ToString();
                     dgr.Rows[p].Tag = tb.Rows[p]["cost"].ToString();
-                    dgr.Rows[p].ErrorText = "";
+                    dgr.Rows[p].ErrorText = functions.conn.get_value("Select tax From v_bill Where b_id = " + tb.Rows[p]["bill_id"]);
 
                     dgr.Rows[p].Cells[0].Value = tb.Rows[p]["item"].ToString();
                     dgr.Rows[p].Cells[1].Value = tb.Rows[p]["qty"].ToString();

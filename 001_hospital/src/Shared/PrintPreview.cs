@@ -100,7 +100,7 @@ namespace hospital.Shared
             CurrentY = CurrentY + InvTitleHeight + 10;
             // A long title wraps, centred, within the page width.
             SizeF title = g.MeasureString(doc, header2, ReceiptWidth);
-            g.DrawString(doc, header2, BlackBrush, new RectangleF(leftMargin, CurrentY, ReceiptWidth, title.Height), new StringFormat() { Alignment = StringAlignment.Center });
+            g.DrawString(doc, header2, BlackBrush, new RectangleF(leftMargin, CurrentY, ReceiptWidth, title.Height), new StringFormat(StringFormatFlags.NoClip) { Alignment = StringAlignment.Center });
             CurrentY = CurrentY + (int)title.Height + 10;
 
             g.DrawLine(Dotted_Line, leftMargin, CurrentY, leftMargin + ReceiptWidth, CurrentY);
@@ -141,7 +141,7 @@ namespace hospital.Shared
             {
                 if (col.Width <= 1) continue;
                 string text = (item == null) ? col.Text : (col.Index < item.SubItems.Count ? item.SubItems[col.Index].Text : "");
-                StringFormat format = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.Character };
+                StringFormat format = new StringFormat(StringFormatFlags.NoWrap | StringFormatFlags.NoClip) { Trimming = StringTrimming.Character };
                 if (col.TextAlign == HorizontalAlignment.Right) format.Alignment = StringAlignment.Far;
                 g.DrawString(text, font, BlackBrush, new RectangleF(x, CurrentY, col.Width * scale - 4, ReceiptFontHeight), format);
                 x += col.Width * scale;
