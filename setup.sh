@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 need=""
-for p in mono-complete mariadb-server cups printer-driver-cups-pdf xvfb xauth; do
+for p in mono-complete mariadb-server cups printer-driver-cups-pdf poppler-utils xvfb xauth; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

@@ -46,17 +46,6 @@ public class AccountsBillingTests
 
     static void Complete(Accounts_Home a, Action<Form> sale) => Ui.Answer(() => Ui.Raise(a, "btncomplete_Click"), sale);
 
-    static int Pdfs() => new[] { "/root/PDF", "/var/spool/cups-pdf" }.Where(Directory.Exists)
-        .Sum(d => Directory.GetFiles(d, "*.pdf", SearchOption.AllDirectories).Length);
-
-    static void Printed(Action print)
-    {
-        int before = Pdfs();
-        print();
-        for (int i = 0; i < 80 && Pdfs() == before; i++) Thread.Sleep(250);
-        Assert.True(Pdfs() > before, "no PDF came out of the printer");
-    }
-
     [Fact]
     public void Job12_select_a_visit_and_complete_its_payment()
     {
@@ -70,7 +59,7 @@ public class AccountsBillingTests
             Assert.Equal("900", C<Label>(a, "lblBalance").Text);
 
             string cost = null, change = null;
-            Printed(() => Complete(a, f =>
+            Ui.Printed(() => Complete(a, f =>
             {
                 Sale("1000", "100", mode: 3, code: "QX71")(f);
                 cost = C<TextBox>(f, "txtcost").Text;
@@ -224,7 +213,7 @@ public class AccountsBillingTests
         {
             var a = Seed();
             Ui.Answer(() => Ui.Raise(a, "btnsearch_Click"), FindVisit("Kamau", "1"));
-            Printed(() => Complete(a, Sale("900")));
+            Ui.Printed(() => Complete(a, Sale("900")));
             Assert.Equal("0", Q("Select debt From visits"));
             Assert.Equal("Consultation 600,X-ray 300", Q("Select Group_Concat(Concat(item, ' ', cost) Order By sl_id) From pay_invoice"));
         });
@@ -291,7 +280,7 @@ public class AccountsBillingTests
             Pick(queue, "1");
             Assert.Equal("1", C<Label>(a, "lblInvoiceNo").Text);
             Assert.False(C<Button>(a, "btninvoice").Enabled);
-            Printed(() => Complete(a, Sale("300", credit: true)));
+            Ui.Printed(() => Complete(a, Sale("300", credit: true)));
             Assert.Equal("600", Q("Select val From invoices Where id = 1"));
             Assert.Equal("600", Q("Select debt From visits Where v_id = 1"));
             Assert.Equal("1", Q("Select Group_Concat(Distinct inv_no) From pay_invoice"));
@@ -320,8 +309,8 @@ public class AccountsBillingTests
             C<CheckBox>(a, "chkZeroBalances").Checked = false;
 
             Pick(acc, "1");
-            Printed(() => Ui.Raise(a, "receToolStripMenuItem_Click"));
-            Printed(() => Ui.Raise(a, "btnpt1print_Click"));
+            Ui.Printed(() => Ui.Raise(a, "receToolStripMenuItem_Click"));
+            Ui.Printed(() => Ui.Raise(a, "btnpt1print_Click"));
 
             C<RadioButton>(a, "rdbfamilies").Checked = true;
             Assert.Equal("1", Ids(acc));

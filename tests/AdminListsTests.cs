@@ -39,33 +39,6 @@ public class AdminListsTests
 
     static string Value(string sql) { return functions.conn.get_value(sql); }
 
-    static string[] Pdfs()
-    {
-        string home = Environment.GetEnvironmentVariable("HOME") ?? "/root";
-        return new[] { Path.Combine(home, "PDF"), "/root/PDF", "/var/spool/cups-pdf" }.Distinct().Where(Directory.Exists)
-            .SelectMany(d => Directory.GetFiles(d, "*.pdf", SearchOption.AllDirectories)).ToArray();
-    }
-
-    // Runs a print and answers the text of the PDF it printed.
-    static string Printed(Action print)
-    {
-        string[] before = Pdfs();
-        print();
-        string pdf = null;
-        for (int i = 0; i < 80 && pdf == null; i++)
-        {
-            Thread.Sleep(250);
-            pdf = Pdfs().Except(before).FirstOrDefault(p => new FileInfo(p).Length > 0);
-        }
-        Assert.True(pdf != null, "no PDF came out of the printer");
-        Thread.Sleep(500);
-        var text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -")
-            { RedirectStandardOutput = true, UseShellExecute = false });
-        string output = text.StandardOutput.ReadToEnd();
-        text.WaitForExit();
-        return output;
-    }
-
     [Fact]
     public void Price_lists_add_update_delete_search_limit_and_print()
     {
@@ -112,7 +85,7 @@ public class AdminListsTests
             C<TextBox>(f, "txtSearchPro").Text = "scan";
             Assert.Empty(Rows(C<ListView>(f, "lsvprocs")));
 
-            Assert.Contains("Card fee (new)", Printed(() => Ui.Raise(f, "btnaprint1_Click")));
+            Assert.Contains("Card fee (new)", Ui.Printed(() => Ui.Raise(f, "btnaprint1_Click")));
 
             // Delete after the confirmation.
             Select(C<ListView>(f, "lsvacharges"), 1, "Card fee (new)");
@@ -250,7 +223,7 @@ public class AdminListsTests
             Assert.Equal(new[] { "5ml three times a day" }, shown);
             Assert.Equal("5ml three times a day", Value("Select dosage From ph_dosage Join ph_mls Using(ml_id) Where dr_code = 'AM5'"));
 
-            Assert.Contains("Amoxil 125mg/5ml", Printed(() => Ui.Raise(f, "btnpprint1_Click")));
+            Assert.Contains("Amoxil 125mg/5ml", Ui.Printed(() => Ui.Raise(f, "btnpprint1_Click")));
         });
     }
 
@@ -330,7 +303,7 @@ public class AdminListsTests
             Admin_Home f = OpenReports();
             ListView list = C<ListView>(f, "lsvreports");
             Assert.Equal(new[] { "Consultation", "Consultation", "X-ray" }, Column(list, 3).OrderBy(s => s));
-            Assert.Contains("X-ray", Printed(() => Ui.Raise(f, "btnreportsprint_Click")));
+            Assert.Contains("X-ray", Ui.Printed(() => Ui.Raise(f, "btnreportsprint_Click")));
 
             C<CheckBox>(f, "chkreceipts").Checked = true;
             Assert.Equal(new[] { "2|ROE JANE|500.00|M-Pesa - QX1", "1|DOE JOHN|1,700.00|" },
@@ -345,7 +318,7 @@ public class AdminListsTests
             });
             Assert.Equal(new[] { "Consultation|500.00", "X-ray|1,200.00" }, lines);
 
-            Assert.Contains("DOE JOHN", Printed(() => Ui.Raise(f, "printToolStripMenuItem1_Click")));
+            Assert.Contains("DOE JOHN", Ui.Printed(() => Ui.Raise(f, "printToolStripMenuItem1_Click")));
 
             Ui.Answer(() => Ui.Raise(f, "cancelReceiptToolStripMenuItem_Click"), Ui.Result(DialogResult.Yes));
             Assert.Equal("Cancel receipt number 1?", Ui.Messages.Last());
@@ -382,7 +355,7 @@ public class AdminListsTests
             functions.payment_receipt_no = 2;   // as after a sale at Accounts in this session
             C<CheckBox>(f, "chkreceipts").Checked = true;
             Select(C<ListView>(f, "lsvreports"), 2, "1");
-            string text = Printed(() => Ui.Raise(f, "printToolStripMenuItem1_Click"));
+            string text = Ui.Printed(() => Ui.Raise(f, "printToolStripMenuItem1_Click"));
             Assert.Contains("Receipt # 1 ", text);
             Assert.Contains("192.00", text);
             Assert.Equal("192|80|0", Value("Select GROUP_CONCAT(total_tax Order By r_id SEPARATOR '|') From pay_receipt"));

@@ -66,16 +66,7 @@ public class AdminStaffTests
         typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(d, new object[] { null, EventArgs.Empty });
     };
 
-    static string[] Pdfs() => new[] { "/root/PDF", "/var/spool/cups-pdf" }.Where(Directory.Exists)
-        .SelectMany(d => Directory.GetFiles(d, "*.pdf", SearchOption.AllDirectories)).ToArray();
-
-    static void AssertPrinted(Action print)
-    {
-        var before = Pdfs();
-        Ui.Answer(print);
-        for (int i = 0; i < 80 && !Pdfs().Except(before).Any(); i++) Thread.Sleep(250);
-        Assert.NotEmpty(Pdfs().Except(before));
-    }
+    static void AssertPrinted(Action print) => Ui.Printed(() => Ui.Answer(print));
 
     static string StaffRow(string id_no) => Value("Select Concat(sname, '|', onames, '|', tel, '|', deleted) From staff Where id_no = '" + id_no + "'");
 

@@ -2,6 +2,7 @@
 // to the modal windows (dialogs and message boxes) that open while a handler runs.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -103,6 +104,31 @@ static class Ui
     public static Action<Form> Click(string handler, Action<Form> setup = null)
     {
         return f => { setup?.Invoke(f); Raise(f, handler); };
+    }
+
+    // Runs a print and answers the text of the new PDF that the CUPS-PDF printer made of it.
+    public static string Printed(Action print, bool layout = false)
+    {
+        string[] before = Pdfs();
+        print();
+        string pdf = null;
+        for (int i = 0; i < 80 && pdf == null; i++)
+        {
+            Thread.Sleep(250);
+            pdf = Pdfs().Except(before).FirstOrDefault(f => new FileInfo(f).Length > 0);
+        }
+        if (pdf == null) throw new Xunit.Sdk.XunitException("no PDF came out of the printer");
+        Thread.Sleep(500);
+        var p = Process.Start(new ProcessStartInfo("pdftotext", (layout ? "-layout \"" : "\"") + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+        string text = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return text;
+    }
+
+    static string[] Pdfs()
+    {
+        return new[] { "/root/PDF", "/var/spool/cups-pdf" }.Where(Directory.Exists)
+            .SelectMany(d => Directory.GetFiles(d, "*.pdf", SearchOption.AllDirectories)).ToArray();
     }
 
     static void Assert(bool ok)

@@ -62,7 +62,7 @@ namespace hospital.Reception
                         "Left Join patients On p_apps.p_id = patients.p_id "+
                         "Left Join pa_guardian On patients.p_id = pa_guardian.p_id " +
                         "WHERE p_apps.flag = 0 " +
-                        "AND DATE_FORMAT(p_apps.app_date, '%u') = '" + string.Format("{0:00.#}",hospital.Shared.functions.GetWeekNumber(DateTime.Now)) + "' Order By p_apps.app_date ASC";
+                        "AND YEARWEEK(p_apps.app_date, 3) = YEARWEEK(NOW(), 3) Order By p_apps.app_date ASC";
             }
             else
             {
@@ -124,6 +124,7 @@ namespace hospital.Reception
         }
         private void panel2_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            if (!rdbNew.Checked) return;
             txtPatientId.Enabled = false;
             // Runs on every repaint of the panel. The next number is the highest p_id plus one, or
             // 1 when there are no patients.

@@ -193,7 +193,7 @@ namespace hospital.Shared
             g.DrawString(functions.conn.get_value("Select hmno From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()), CurrentY + 6);
             // Age is the current year minus the birth year. Month and day are ignored, so a
             // patient whose birthday has not come yet this year shows one year older.
-            g.DrawString((DateTime.Today.Year - functions.Val(functions.conn.get_value("Select DATE_FORMAT(dob, '%Y') From patients Where p_id = " + patient_id.ToString()))).ToString(), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY + 6);
+            g.DrawString(functions.patient_age(patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY + 6);
             g.DrawString(functions.conn.get_value("Select SUBSTR(IFNULL(sex, ' '), 1, 1) From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 3, CurrentY + 6);
             g.DrawString(functions.conn.get_value("Select claimno From invoices Where id = " + int.Parse(dt.Rows[0]["inv_no"].ToString()).ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 4, CurrentY + 6);
             g.DrawLine(Dotted_Line, leftMargin, CurrentY, ReceiptWidth, CurrentY);
