@@ -231,7 +231,6 @@ namespace hospital.Shared
 			{
 				SetReceiptTotal(g);
 			}
-			// This disposes the page's Graphics, so no drawing may follow this call.
 		}
 		private void SetReceiptTotal(Graphics g)
 		{
