@@ -15,6 +15,8 @@ static class Ui
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
+    static readonly string Schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hospital.sql"));
+
     // The texts of the message boxes answered since the last Reset.
     public static readonly List<string> Messages = new List<string>();
 
@@ -22,7 +24,7 @@ static class Ui
     public static void Reset()
     {
         Messages.Clear();
-        Assert(functions.conn.Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "hospital.sql"))));
+        Assert(functions.conn.Execute(Schema));
         functions.conn.Execute("Insert Into business(name, lr, login_times) Values('Test Hospital', 'DEMO', 0)");
         functions.print_option = 1;
         functions.department = 0;
@@ -36,7 +38,12 @@ static class Ui
         {
             try { Reset(); test(); }
             catch (Exception e) { failure = e; }
-            finally { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); }
+            finally
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                // The database is left as the setup script leaves it.
+                functions.conn.Execute(Schema);
+            }
         });
         thread.SetApartmentState(ApartmentState.STA);
         thread.IsBackground = true;

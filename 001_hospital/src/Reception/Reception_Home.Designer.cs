@@ -47,7 +47,7 @@ namespace hospital.Reception
             this.panel2.Controls.Add(this.rdbOld);
             this.panel2.Controls.Add(this.btnspouse);
             this.panel2.Dock = DockStyle.Top;
-            this.panel2.Location = new Point(0, 24);
+            this.panel2.Location = new Point(0, 0);
             this.panel2.Name = "panel2";
             this.panel2.Size = new Size(984, 50);
             this.panel2.TabIndex = 1;
@@ -111,7 +111,7 @@ namespace hospital.Reception
             this.panel1.Controls.Add(this.chkshow_g);
             this.panel1.Controls.Add(this.btncalendar);
             this.panel1.Dock = DockStyle.Top;
-            this.panel1.Location = new Point(0, 74);
+            this.panel1.Location = new Point(0, 50);
             this.panel1.Name = "panel1";
             this.panel1.Size = new Size(984, 45);
             this.panel1.TabIndex = 2;
@@ -166,7 +166,7 @@ namespace hospital.Reception
             this.lsvapp.Dock = DockStyle.Fill;
             this.lsvapp.FullRowSelect = true;
             this.lsvapp.GridLines = true;
-            this.lsvapp.Location = new Point(0, 119);
+            this.lsvapp.Location = new Point(0, 95);
             this.lsvapp.Name = "lsvapp";
             this.lsvapp.Size = new Size(984, 442);
             this.lsvapp.TabIndex = 3;
