@@ -44,16 +44,7 @@ public class AdminStaffTests
     static string Value(string sql) => functions.conn.get_value(sql);
 
     // Logs in through the gate (to Consultation unless told); true when the gate let the user in.
-    static bool Login(string username, string password, int department = 3)
-    {
-        var g = new gate();
-        g.Show();
-        Ui.Get<TextBox>(g, "txtusername").Text = username;
-        Ui.Get<TextBox>(g, "txtpassword").Text = password;
-        Ui.Get<ComboBox>(g, "cmbdept").SelectedIndex = department - 1;
-        Ui.Answer(() => Ui.Raise(g, "btnlogin_Click"));
-        return !g.Visible;
-    }
+    static bool Login(string username, string password, int department = 3) => !Ui.Login(username, password, department).Visible;
 
     // Answers a file or folder dialog (Mono's CommonDialog form keeps its dialog in `owner`): the
     // path typed in a file dialog's name box and Open pressed, or a folder chosen and OK pressed.

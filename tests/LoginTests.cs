@@ -7,23 +7,12 @@ using Xunit;
 
 public class LoginTests
 {
-    static gate Login(string username, string password, int department)
-    {
-        var g = new gate();
-        g.Show();
-        Ui.Get<TextBox>(g, "txtusername").Text = username;
-        Ui.Get<TextBox>(g, "txtpassword").Text = password;
-        Ui.Get<ComboBox>(g, "cmbdept").SelectedIndex = department - 1;
-        Ui.Answer(() => Ui.Raise(g, "btnlogin_Click"));
-        return g;
-    }
-
     [Fact]
     public void Admin_logs_into_Administration()
     {
         Ui.Run(() =>
         {
-            gate g = Login("admin", "1234", 1);
+            gate g = Ui.Login("admin", "1234", 1);
             Assert.Single(Application.OpenForms.OfType<Admin_Home>());
             Assert.False(g.Visible);
             Assert.Equal(1, functions.department);
@@ -35,13 +24,13 @@ public class LoginTests
     {
         Ui.Run(() =>
         {
-            gate g = Login("admin", "", 1);
+            gate g = Ui.Login("admin", "", 1);
             Assert.NotEqual("", Ui.Get<ErrorProvider>(g, "err").GetError(Ui.Get<TextBox>(g, "txtpassword")));
-            Login("admin", "4321", 1);
+            Ui.Login("admin", "4321", 1);
             functions.conn.Execute("Update s_users Set flag = 0");
-            Login("admin", "1234", 1);
+            Ui.Login("admin", "1234", 1);
             functions.conn.Execute("Update s_users Set flag = 1, admin = 0");
-            Login("admin", "1234", 1);
+            Ui.Login("admin", "1234", 1);
             Assert.Equal(new[] { "Wrong username or password.", "Your account is locked. Please see the administrator.", "Sorry, access denied." }, Ui.Messages);
             Assert.Empty(Application.OpenForms.OfType<Admin_Home>());
         });
@@ -53,12 +42,12 @@ public class LoginTests
         Ui.Run(() =>
         {
             functions.conn.Execute("Update business Set login_times = 10");
-            Login("admin", "1234", 1);
+            Ui.Login("admin", "1234", 1);
             Assert.Empty(Application.OpenForms.OfType<Admin_Home>());
             Assert.Contains("not activated", Ui.Messages.Single());
 
             functions.conn.Execute("Update business Set lr = 'NOT-A-KEY'");
-            Login("admin", "1234", 1);
+            Ui.Login("admin", "1234", 1);
             bool january = System.DateTime.Today.Month == 1;
             Assert.Equal(!january, Application.OpenForms.OfType<Admin_Home>().Any());
             Assert.Contains(january ? "not activated" : "Activation Expires", Ui.Messages.Last());

@@ -21,16 +21,6 @@ public class SessionTests
         Ui.Answer(() => Ui.Get<ToolStripItem>(f, item).PerformClick(), answers);
     }
 
-    static gate Login(string username, string password, int department, gate g = null)
-    {
-        if (g == null) (g = new gate()).Show();
-        Ui.Get<TextBox>(g, "txtusername").Text = username;
-        Ui.Get<TextBox>(g, "txtpassword").Text = password;
-        Ui.Get<ComboBox>(g, "cmbdept").SelectedIndex = department - 1;
-        Ui.Answer(() => Ui.Raise(g, "btnlogin_Click"));
-        return g;
-    }
-
     static bool IsOpen(Form f) => Application.OpenForms.Cast<Form>().Contains(f) && f.Visible;
 
     static T The<T>() where T : Form => Application.OpenForms.OfType<T>().Single(f => f.Visible);
@@ -72,9 +62,9 @@ public class SessionTests
             Click(admin, "logOutToolStripMenuItem1");                // File > Log out
             Assert.False(IsOpen(admin));
             gate g = The<gate>();                                    // the new password logs in there
-            Login("admin", "1234", 1, g);
+            Ui.Login("admin", "1234", 1, g);
             Assert.Equal("Wrong username or password.", Ui.Messages.Last());
-            Assert.False(Login("admin", "s3cret", 4, g).Visible);
+            Assert.False(Ui.Login("admin", "s3cret", 4, g).Visible);
 
             Accounts_Home accounts = The<Accounts_Home>();
             Click(accounts, "wardsToolStripMenuItem");

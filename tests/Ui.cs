@@ -53,6 +53,17 @@ static class Ui
         if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
     }
 
+    // Logs in through a login window (a new one unless given) as a user does.
+    public static hospital.gate Login(string username, string password, int department, hospital.gate g = null)
+    {
+        if (g == null) (g = new hospital.gate()).Show();
+        Get<TextBox>(g, "txtusername").Text = username;
+        Get<TextBox>(g, "txtpassword").Text = password;
+        Get<ComboBox>(g, "cmbdept").SelectedIndex = department - 1;
+        Answer(() => Raise(g, "btnlogin_Click"));
+        return g;
+    }
+
     // Logs in as the gate does and opens a department as functions.Switch does.
     public static T Open<T>(int department, int u_id = 1) where T : Form
     {
