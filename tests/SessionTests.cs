@@ -112,7 +112,7 @@ public class SessionTests
             Assert.Equal(new[] { "Sorry, access denied.", "Sorry, access denied.", "Sorry, access denied." }, Ui.Messages);
             Assert.True(IsOpen(admin));
             Assert.Equal(1, functions.department);
-            Assert.Equal(1, Application.OpenForms.Count);
+            Assert.Single(Application.OpenForms);
 
             // A wrong current password (or none), an empty new one and a mismatch are refused.
             Ui.Messages.Clear();
