@@ -117,20 +117,28 @@ public class AccountsBillingTests
             Assert.Equal(2, dgr.Rows.Count);
             Assert.Equal("2", Q("Select Count(*) From v_bill"));
 
-            Sql("Update s_users Set cancel_receipt = 1");
+            // The X-ray line is 2 at 200 (100 each): its row holds the unit price, and a new quantity is kept.
+            Sql("Update s_users Set cancel_receipt = 1; Update v_bill Set qty = 2, cost = 200 Where item = 'X-ray'; Update visits Set debt = 800");
             a = Ui.Open<Accounts_Home>(4);
             dgr = C<DataGridView>(a, "dgr");
             Pick(C<ListView>(a, "lsvqueue"), "1");
             dgr.CurrentCell = dgr.Rows[1].Cells[1];
             dgr.Rows[1].Cells[1].Value = "3";
-            Assert.Equal("Consultation,1,600;X-ray,3,900", Grid(dgr));
-            Assert.Equal("1500.00", C<Label>(a, "lbltoto").Text);
+            Assert.Equal("Consultation,1,600;X-ray,3,300", Grid(dgr));
+            Assert.Equal("900.00|900", C<Label>(a, "lbltoto").Text + "|" + C<Label>(a, "lblBalance").Text);
+            Assert.Equal("3 300|900", Q("Select Concat(qty, ' ', cost) From v_bill Where item = 'X-ray'") + "|" + Q("Select debt From visits"));
 
+            // A removed line is no longer owed: the payment asks, and the receipt prints, what is left.
             dgr.CurrentCell = dgr.Rows[0].Cells[3];
             Ui.Raise(a, "dgr_CellClick", new DataGridViewCellEventArgs(3, 0));
-            Assert.Equal("X-ray,3,900", Grid(dgr));
-            Assert.Equal("900.00", C<Label>(a, "lbltoto").Text);
-            Assert.Equal("X-ray", Q("Select Group_Concat(item) From v_bill"));
+            Assert.Equal("X-ray,3,300", Grid(dgr));
+            Assert.Equal("300.00|300", C<Label>(a, "lbltoto").Text + "|" + C<Label>(a, "lblBalance").Text);
+            Assert.Equal("X-ray|300", Q("Select Group_Concat(item) From v_bill") + "|" + Q("Select debt From visits"));
+            string cost = null;
+            string page = Ui.Printed(() => Complete(a, f => { cost = C<TextBox>(f, "txtcost").Text; Sale("300")(f); }), true);
+            Assert.Equal("300", cost);
+            Assert.Matches(@"TOTAL COST\s+300\.00", page);
+            Assert.Equal("X-ray 300", Q("Select Group_Concat(Concat(item, ' ', cost)) From pay_invoice"));
         });
     }
 
@@ -207,15 +215,32 @@ public class AccountsBillingTests
     }
 
     [Fact]
-    public void A_bill_found_by_search_can_be_paid()
+    public void Find_visit_after_another_selection_invoices_and_pays_the_found_visit()
     {
         Ui.Run(() =>
         {
-            var a = Seed();
-            Ui.Answer(() => Ui.Raise(a, "btnsearch_Click"), FindVisit("Kamau", "1"));
-            Ui.Printed(() => Complete(a, Sale("900")));
-            Assert.Equal("0", Q("Select debt From visits"));
-            Assert.Equal("Consultation 600,X-ray 300", Q("Select Group_Concat(Concat(item, ' ', cost) Order By sl_id) From pay_invoice"));
+            var a = Seed("Insert Into patients(p_id, sname, onames) Values(2, 'Otieno', 'Mary');" +
+                "Insert Into visits(v_id, p_id, debt, pay, v_date) Values(2, 2, 450, 1, '2026-03-04'), (3, 2, 300, 1, NOW());" +
+                "Insert Into v_bill(v_id, item, qty, cost, ordered_by) Values(2, 'Dressing', 3, 450, 1), (3, 'Lab test', 1, 300, 1)");
+            var queue = C<ListView>(a, "lsvqueue");
+            Pick(queue, "1");
+            Ui.Answer(() => Ui.Raise(a, "btnsearch_Click"), FindVisit("Otieno", "2"));
+            Assert.Equal("Dressing,3,450", Grid(C<DataGridView>(a, "dgr")));
+            Assert.Equal("450|04-03-2026|", C<Label>(a, "lblBalance").Text + "|" + C<Label>(a, "lblVisitDate").Text + "|" + C<Label>(a, "lblInvoiceNo").Text);
+            Ui.Answer(() => Ui.Raise(a, "btninvoice_Click"), Ui.Result(DialogResult.Yes));
+            Assert.Equal("1|2|450", Q("Select Concat_ws('|', id, p_id, val) From invoices"));
+
+            // The invoiced visit selected and cancelled: the visit found next is paid as itself.
+            C<CheckBox>(a, "checkBox1").Checked = true;
+            C<TextBox>(a, "textBox1").Text = "Otieno";
+            Pick(queue, "2");
+            Assert.Equal("1", C<Label>(a, "lblInvoiceNo").Text);
+            Ui.Raise(a, "btncancel_Click");
+            Ui.Answer(() => Ui.Raise(a, "btnsearch_Click"), FindVisit("Otieno", "3"));
+            Ui.Printed(() => Complete(a, Sale("300")));
+            Assert.Equal("450", Q("Select val From invoices"));
+            Assert.Equal("2|Lab test 300 0", Q("Select Concat(p_id, '|', Group_Concat(Concat(item, ' ', cost, ' ', inv_no))) From pay_invoice Left Join pay_receipt On pay_invoice.r_id = pay_receipt.r_id"));
+            Assert.Equal("900,450,0", Q("Select Group_Concat(debt Order By v_id) From visits"));
         });
     }
 
@@ -232,7 +257,7 @@ public class AccountsBillingTests
             Assert.Equal("0", Q("Select pay From visits"));
             Assert.Equal("Invoice generated and saved.", Ui.Messages.Last());
 
-            string listed = null;
+            string listed = null, owed = null;
             Ui.Answer(() => Ui.Raise(a, "btnbill_Click"), inv =>
             {
                 var l = C<ListView>(inv, "lsvinvoices");
@@ -245,12 +270,14 @@ public class AccountsBillingTests
                     C<DataGridView>(e, "dgr").Rows[1].Cells[2].Value = "640";
                     Ui.Answer(() => Ui.Raise(e, "btnSave_Click"));
                 });
+                owed = Q("Select val From invoices") + "|" + Q("Select debt From visits");
                 listed = string.Join("|", l.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Take(4).Select(s => s.Text));
                 Pick(l, "1");
                 Ui.Answer(() => Ui.Raise(inv, "deleteToolStripMenuItem_Click"), Ui.Result(DialogResult.Yes));
                 inv.Close();
             });
             Assert.Equal("1|Jubilee Insurance|CLM-9|1240", listed);
+            Assert.Equal("1240|1240", owed);
             Assert.Contains("Invoice saved.", Ui.Messages);
             Assert.Equal("0", Q("Select Count(*) From invoices"));
             Assert.Equal("0", Q("Select Count(*) From v_bill Where inv_no = 1"));

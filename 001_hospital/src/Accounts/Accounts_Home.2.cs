@@ -177,7 +177,14 @@ namespace hospital.Accounts
             try
             {
                 if (e.ColumnIndex == 1)
-                    dgr.CurrentRow.Cells[2].Value = string.Format("{0:0.00}", functions.Val(dgr.CurrentRow.Cells[1].Value.ToString()) * functions.Val(dgr.CurrentRow.Tag.ToString()));
+                {
+                    // A row still being loaded has no cost yet; an edited quantity is kept on its bill line.
+                    DataGridViewRow row = dgr.Rows[e.RowIndex];
+                    bool edited = row.Cells[2].Value != null;
+                    row.Cells[2].Value = string.Format("{0:0.00}", functions.Val(row.Cells[1].Value.ToString()) * functions.Val(row.Tag.ToString()));
+                    if (edited && functions.conn.Execute("Update v_bill Set qty = @0, cost = @1 Where b_id = @2", functions.Val(row.Cells[1].Value.ToString()), functions.Val(row.Cells[2].Value.ToString()), row.HeaderCell.Value.ToString()))
+                        lblBalance.Text = (balance = functions.Owed(v_id)).ToString();
+                }
 
             }
             catch (Exception psw)
@@ -227,6 +234,7 @@ namespace hospital.Accounts
 
                     functions.conn.Execute("Delete From v_bill Where b_id = " + dgr.Rows[e.RowIndex].HeaderCell.Value.ToString());
                     dgr.Rows.RemoveAt(dgr.CurrentRow.Index);
+                    lblBalance.Text = (balance = functions.Owed(v_id)).ToString();
 
 
 
@@ -521,30 +529,8 @@ namespace hospital.Accounts
             diasearch f = new diasearch(true);
             dgr.Rows.Clear();
             v_id = int.Parse(functions.Val(functions.pass_value).ToString());
+            Load_Bill();
             lblname.Text = functions.conn.get_value("Select CONCAT(LPAD(CONVERT(patients.p_id, CHAR(16)),6,0), ' :: ', patients.sname, ' ', patients.onames) AS patient From visits Left Join patients On visits.p_id = patients.p_id WHERE visits.v_id = " + v_id.ToString()).ToUpper();
-            balance = functions.Val(functions.conn.get_value("Select debt From visits Where v_id = " + v_id.ToString()));
-            if (functions.To_Pay(v_id))
-            {
-                DataTable dtbl = functions.conn.fetch_data("Select * From v_bill Where v_id = " + v_id.ToString());
-                for (int i = 0; i < dtbl.Rows.Count; i++)
-                {
-                    try
-                    {
-                        dgr.Rows.Add();
-                        dgr.Rows[i].HeaderCell.Value = dtbl.Rows[i]["b_id"].ToString();
-                        dgr.Rows[i].HeaderCell.Tag = dtbl.Rows[i]["ordered_by"].ToString();
-                        dgr.Rows[i].Tag = dtbl.Rows[i]["cost"].ToString();
-                        dgr.Rows[i].ErrorText = functions.Tax_IT(dtbl.Rows[i]["tax"].ToString());
-                        dgr.Rows[i].Cells[0].Value = dtbl.Rows[i]["item"].ToString();
-                        dgr.Rows[i].Cells[1].Value = "1";
-                        dgr.Rows[i].Cells[2].Value = dtbl.Rows[i]["cost"].ToString();
-                    }
-                    catch (Exception psw)
-                    {
-                        Console.WriteLine(psw.Message);
-                    }
-                }
-            }
         }
 
         private void btnbill_Click(object sender, EventArgs e)

@@ -537,7 +537,12 @@ namespace hospital.Accounts
                     Console.WriteLine(ex.Message);
                 }
             }
+            Load_Bill();
+        }
 
+        // Loads the chosen visit (v_id): its patient, bill lines, invoice number, balance and date.
+        private void Load_Bill()
+        {
             rdbpatients.Checked = true;
          
             // o_id is the visit's patient. When there is none, the context menu is removed so the
@@ -547,9 +552,9 @@ namespace hospital.Accounts
             viewMembersToolStripMenuItem.Visible = false;
             receToolStripMenuItem.Visible = false;
             if (o_id == 0)
-                ((ListView) sender).ContextMenuStrip = null;
+                lsvqueue.ContextMenuStrip = null;
             else
-                ((ListView) sender).ContextMenuStrip = csaccounts;
+                lsvqueue.ContextMenuStrip = csaccounts;
 
             // This resets the invoice state, and the loop then overwrites it once per bill row, so
             // the last row's inv_no decides. For example, inv_no values 0, 0, 17 disable the
@@ -563,10 +568,10 @@ namespace hospital.Accounts
                 {
                     dgr.Rows.Add();
                     // The header cell holds the bill item id and its Tag holds ordered_by. The row
-                    // Tag keeps the cost as text next to cell 2.
+                    // Tag keeps the unit price (the line's cost over its qty).
                     dgr.Rows[i].HeaderCell.Value = dt.Rows[i]["b_id"].ToString();
                     dgr.Rows[i].HeaderCell.Tag =dt.Rows[i]["ordered_by"].ToString();
-                    dgr.Rows[i].Tag = dt.Rows[i]["cost"].ToString();
+                    dgr.Rows[i].Tag = (functions.Val(dt.Rows[i]["cost"].ToString()) / functions.Val_X(dt.Rows[i]["qty"].ToString())).ToString();
                     dgr.Rows[i].ErrorText = functions.Tax_IT(dt.Rows[i]["tax"].ToString());
                     dgr.Rows[i].Cells[0].Value = dt.Rows[i]["item"].ToString();
                     // A blank qty is shown as 1.

@@ -41,6 +41,8 @@ namespace hospital.Dialogs
                     functions.conn.Execute("Update v_bill Set qty = @0, cost = @1 Where b_id = @2",
                         functions.Val(Convert.ToString(row.Cells[1].Value)), functions.Val(Convert.ToString(row.Cells[2].Value)), row.Tag.ToString());
                 }
+                // The invoice and its visit then owe what their lines still owe.
+                functions.Owed(functions.ConvertToInt(functions.conn.get_value("Select v_id From v_bill Where inv_no = @0", this.id)));
                 MessageBox.Show("Invoice saved.", "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();
             }

@@ -805,6 +805,15 @@ namespace hospital.Shared
             }
         }
 
+        // A visit's debt, and the amount of each invoice on its bill lines, become what those lines
+        // still owe (cost - paid); answers the debt.
+        public static double Owed(int v_id)
+        {
+            conn.Execute("Update visits Set debt = (Select IFNULL(Sum(cost - paid), 0) From v_bill Where v_id = @0) Where v_id = @0", v_id);
+            conn.Execute("Update invoices Set val = (Select IFNULL(Sum(cost - paid), 0) From v_bill Where inv_no = invoices.id) Where id In (Select inv_no From v_bill Where v_id = @0)", v_id);
+            return Val(conn.get_value("Select debt From visits Where v_id = @0", v_id));
+        }
+
         public static bool To_Pay(int v_id)
         {
             try
