@@ -1,6 +1,9 @@
 -- Database script of the hospital program (MySQL / MariaDB): every table and column the code's SQL
 -- uses, including the columns the code adds itself with ALTER TABLE (those ALTERs then fail harmlessly).
 -- Load into an empty or existing database: mysql hospital < hospital.sql
+-- The tables are MyISAM: Backup and Reload copy their files, which the server reopens.
+
+SET default_storage_engine = MyISAM;
 
 DROP TABLE IF EXISTS business;
 DROP TABLE IF EXISTS settings;

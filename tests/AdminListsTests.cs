@@ -164,6 +164,41 @@ public class AdminListsTests
     }
 
     [Fact]
+    public void Switching_panes_or_deleting_starts_a_new_entry_and_totals_keep_the_cents()
+    {
+        Ui.Run(() =>
+        {
+            Admin_Home f = OpenTab("tpaccounts");
+            foreach (string cost in new[] { "1250.50", "500" })
+            {
+                C<TextBox>(f, "txtapaidfor").Text = "Fee " + cost;
+                C<TextBox>(f, "txtacost").Text = cost;
+                Ui.Raise(f, "btnareg_Click");
+            }
+            ListView charges = C<ListView>(f, "lsvacharges");
+            Assert.Equal("1750.50", charges.Items.Cast<ListViewItem>().First(i => i.Tag.ToString() == "0").SubItems[5].Text);
+            C<TextBox>(f, "txtprname").Text = "Scan";
+            C<TextBox>(f, "txtprcharge").Text = "1500";
+            Ui.Raise(f, "btnprsubmit_Click");
+
+            // Charge 1 selected, then the Procedures pane: the new procedure does not overwrite procedure 1.
+            Select(charges, 1, "Fee 1250.50");
+            C<CheckBox>(f, "chkprocedures").Checked = true;
+            C<TextBox>(f, "txtprname").Text = "MRI";
+            C<TextBox>(f, "txtprcharge").Text = "3000";
+            Ui.Raise(f, "btnprsubmit_Click");
+
+            // After a delete the next entry is a new one.
+            Select(C<ListView>(f, "lsvprocs"), 2, "MRI");
+            Ui.Answer(() => Ui.Raise(f, "btnprdel_Click"), Ui.Result(DialogResult.Yes));
+            C<TextBox>(f, "txtprname").Text = "CT";
+            C<TextBox>(f, "txtprcharge").Text = "2000";
+            Ui.Raise(f, "btnprsubmit_Click");
+            Assert.Equal("Scan 0,MRI 1,CT 0", Value("Select Group_Concat(Concat(proc, ' ', deleted) Order By pr_id) From procedures"));
+        });
+    }
+
+    [Fact]
     public void Pharmacy_category_drug_update_dosage_list_and_print()
     {
         Ui.Run(() =>

@@ -84,16 +84,17 @@ public class AdminStaffTests
             Ui.Raise(f, "lsviewstaff_Doubleclick");
             Assert.Equal("Otieno", Text(f, "txbsurname"));
             Assert.Equal("Female", Text(f, "cmbsex"));
-            Set(f, "txbphone1", "0711");
+            Set(f, "txbphone1", "0711"); Set(f, "txbid", "87654321");
             Ui.Answer(() => Ui.Raise(f, "btnregister_Click"));
-            Assert.Equal("Otieno|Jane|0711|0", StaffRow("12345678"));
+            Assert.Equal("Otieno|Jane|0711|0", StaffRow("87654321"));
+            Assert.Equal("Staff member data updated successfully", Ui.Messages.Last());
 
             AssertPrinted(() => Ui.Raise(f, "btnstaffprint_Click"));
 
             Pick(f, "lsviewstaff", "lsviewstaff_SelectedIndexChanged", "Otieno Jane");
             Ui.Raise(f, "lsviewstaff_Doubleclick");
             Ui.Answer(() => Ui.Raise(f, "btnstaffdel_Click"), Ui.Result(DialogResult.Yes));
-            Assert.Equal("Otieno|Jane|0711|1", StaffRow("12345678"));
+            Assert.Equal("Otieno|Jane|0711|1", StaffRow("87654321"));
             Assert.DoesNotContain(Ui.Get<ListView>(f, "lsviewstaff").Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "Otieno Jane");
 
             Ui.Answer(() => Ui.Raise(f, "lnkdept_LinkClicked", new LinkLabelLinkClickedEventArgs(null)),
@@ -320,6 +321,35 @@ public class AdminStaffTests
                 Assert.Equal(new[] { "Database successfully reloaded.", "Database successfully reloaded.", "Reloading failed with the error: database not found." }, Ui.Messages.Skip(1));
             }
             finally { Directory.Delete(root, true); }
+        });
+    }
+
+    [Fact]
+    public void Reload_brings_back_the_backed_up_rows()
+    {
+        Ui.Run(() =>
+        {
+            Assert.True(Login("admin", "1234", 1));
+            Admin_Home f = Application.OpenForms.OfType<Admin_Home>().Single();
+            string bak = Path.Combine(Path.GetTempPath(), "adm1-reload-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(bak);
+            try
+            {
+                Set(f, "txtbakup", bak);
+                Ui.Answer(() => Ui.Raise(f, "btnBackup_Click"));
+                Set(f, "txbsurname", "Later"); Set(f, "txbothernames", "Staff"); Set(f, "txbid", "555");
+                Ui.Answer(() => Ui.Raise(f, "btnregister_Click"));
+                Assert.Equal("1", Value("Select Count(*) From staff Where id_no = '555'"));
+
+                Set(f, "txtreload", bak);
+                Ui.Answer(() => Ui.Raise(f, "btnreload_Click"));
+                Assert.Equal("Database successfully reloaded.", Ui.Messages.Last());
+                Tab(f, "tpstaff");
+                Assert.DoesNotContain(Ui.Get<ListView>(f, "lsviewstaff").Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "Later Staff");
+                Assert.Equal("0", Value("Select Count(*) From staff Where id_no = '555'"));
+                Assert.True(functions.conn.Execute("Insert Into staff(sname, id_no) Values('After', '556')"));
+            }
+            finally { Directory.Delete(bak, true); }
         });
     }
 }

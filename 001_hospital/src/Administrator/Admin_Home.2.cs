@@ -46,7 +46,7 @@ namespace hospital.Administrator
         private void btnlogo_Click(object sender, EventArgs e)
         {
             OpenFileDialog f = new OpenFileDialog();
-            f.Filter = "Images *.png|*.jpg|All Files (*.*)|*.*";
+            f.Filter = @"Images *.png|*.png|Images *.jpg|*.jpg|All Files (*.*)|*.*";
             if(f.ShowDialog() == DialogResult.OK)
             {
                 piclogo.ImageLocation = f.FileName;
@@ -171,7 +171,7 @@ namespace hospital.Administrator
                         + functions.conn.sql_check(txbBankName.Text) + "', bankacc = '" + functions.conn.sql_check(txbBankAcc.Text) + "',"
                         + " education = '" + functions.conn.sql_check(txteducation.Text) + "' WHERE id_no = '" + functions.conn.sql_check(txbsearch.Text) + "'";
                     functions.conn.Execute(tblst);
-                    int id = int.Parse(functions.conn.get_value("Select s_id From staff Where id_no = '" + functions.conn.sql_check(txbsearch.Text) + "'"));
+                    int id = int.Parse(functions.conn.get_value("Select s_id From staff Where id_no = '" + functions.conn.sql_check(txbid.Text) + "'"));
                     MessageBox.Show("Staff member data updated successfully");
                     clear();
                 }
@@ -371,6 +371,7 @@ namespace hospital.Administrator
             {
                 functions.conn.Execute("Update payables Set deleted = 1 Where py_id = " + py_id);
                 Charges();
+                lnkanew_LinkClicked(sender, null);
             }
         }
 
@@ -418,9 +419,9 @@ namespace hospital.Administrator
             {
                 try
                 {
+                    chkcharges.Checked = true;
                     btnareg.Text = "Update";
                     btnadelete.Enabled = true;
-                    chkcharges.Checked = true;
                     py_id = int.Parse(lst.Tag.ToString());
                     txtapaidfor.Text = lst.SubItems[1].Text;
                     cmbapplieson.Text = lst.SubItems[2].Text;

@@ -302,6 +302,7 @@ namespace hospital.Administrator
             {
                 functions.conn.Execute("Update procedures Set deleted = 1 Where pr_id = " + py_id);
                 Pr_Charges();
+                lnkprnew_LinkClicked(sender, null);
             }
         }
 
@@ -352,6 +353,9 @@ namespace hospital.Administrator
         {
             pane.Visible = !chkcharges.Checked;
             chkprocedures.Checked = !chkcharges.Checked;
+            // The other pane starts a new entry, as New does.
+            lnkanew_LinkClicked(sender, null);
+            lnkprnew_LinkClicked(sender, null);
         }
 
         private void chkprocedures_CheckedChanged(object sender, EventArgs e)
@@ -367,9 +371,9 @@ namespace hospital.Administrator
             {
                 try
                 {
+                    chkprocedures.Checked = true;
                     btnprsubmit.Text = "Update";
                     btnprdel.Enabled = true;
-                    chkprocedures.Checked = true;
                     py_id = int.Parse(itm.Tag.ToString());
                     txtprname.Text = itm.SubItems[2].Text;
                     txtprcode.Text = itm.SubItems[1].Text;

@@ -142,6 +142,8 @@ namespace hospital.Administrator
                 // Whatever the culture's day and month order, "01/01/" plus the year parses to the
                 // first of January.
                 dtpreportsfrom.Value = DateTime.Parse("01/01/" + DateTime.Today.Year);
+                // The upper bound is midnight tomorrow, so receipts from any time today are included.
+                dtpreportsto.Value = DateTime.Today.AddDays(1);
                 Reports();
             }
             else if (tbc.SelectedTab == tpadmin)
@@ -178,6 +180,7 @@ namespace hospital.Administrator
 
                     txtVAT.Text = functions.biz_VAT;
                     txtPIN.Text = functions.biz_PIN;
+                    txt_inv_prefix.Text = functions.inv_prefix;
                 }
                 catch (Exception ex)
                 {
@@ -400,7 +403,8 @@ namespace hospital.Administrator
                         Console.WriteLine(ex.Message);
                     }
                 }
-
+                // The server reopens the tables from the copied files.
+                functions.conn.Execute("FLUSH TABLES");
 
                 MessageBox.Show("Database successfully reloaded.", "Done", MessageBoxButtons.OK,
                                 MessageBoxIcon.Information);

@@ -144,10 +144,11 @@ namespace hospital.Shared
 
             // The invoice number comes from the first row only, so an empty table throws here. The
             // handler catches the exception and logs it, and the page is left with only the header
-            // drawn. The format pads to five digits, so 42 prints as 00042.
+            // drawn. The business's prefix comes first and the number is padded to five digits,
+            // so 42 prints as the prefix and 00042.
             int inv_no = int.Parse(dt.Rows[0]["inv_no"].ToString());
 
-            g.DrawString("Invoice No: Nyr/" + inv_no.ToString("00000.##"), TotalFont, BlackBrush, ReceiptWidth - 200, CurrentY);
+            g.DrawString("Invoice No: " + functions.inv_prefix + inv_no.ToString("00000.##"), TotalFont, BlackBrush, ReceiptWidth - 200, CurrentY);
             g.DrawString("Invoice Date: " + DateTime.Now.ToString("dd-MMM-yyyy"), ReceiptFont, BlackBrush, ReceiptWidth - 200, CurrentY + 30);
 
             // cost_payable is shared through functions. It is cleared here and again before the

@@ -364,7 +364,8 @@ namespace hospital.Shared
                     {
                         try
                         {
-                            if (lview.Items[k].SubItems[j].Text.Contains(".00")) total += functions.Val(lview.Items[k].SubItems[j].Text);
+                            // An amount as the lists' SQL formats it (FORMAT(x, 2)), whatever its cents.
+                            if (System.Text.RegularExpressions.Regex.IsMatch(lview.Items[k].SubItems[j].Text, @"^-?\d{1,3}(,\d{3})*\.\d\d$")) total += functions.Val(lview.Items[k].SubItems[j].Text);
                         }
                         catch (Exception e)
                         {
