@@ -237,6 +237,8 @@ public class AdminStaffTests
                 Assert.Equal("14|500", Value("Select Concat(x_val, '|', min_taxable) From a_tax"));
                 Assert.Equal("St. Mary's", functions.biz_name);
                 Assert.Equal(14, functions.tax_rate);
+                // A page under the saved logo still prints.
+                Assert.Contains("STAFF RECORDS", Ui.Printed(() => Ui.Raise(f, "btnadminstprint_Click")));
 
                 Ui.Get<ComboBox>(f, "cmbprint").SelectedIndex = 2;
                 Ui.Get<CheckBox>(f, "chkshowVAT").Checked = false;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace hospital
@@ -13,6 +14,9 @@ namespace hospital
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The first login window is only hidden after a login: the program ends when its last visible
+            // window closes (a log out or a switch opens the next window first).
+            Application.Idle += (s, e) => { if (!Application.OpenForms.Cast<Form>().Any(f => f.Visible)) Application.Exit(); };
             Application.Run(new gate());
         }
     }

@@ -76,7 +76,7 @@ namespace hospital.Shared
             CurrentY = topMargin;
             int img_y = 0;
 
-            InvImage = Application.StartupPath + "\\Images\\" + functions.biz_logo;
+            InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
             if (File.Exists(InvImage))
             {
                 System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage);
@@ -365,7 +365,7 @@ namespace hospital.Shared
         /// </summary>
         private void Stamp(System.Drawing.Graphics g, int x, int y)
         {
-            InvImage = Application.StartupPath + "\\Images\\" + functions.biz_stamp;
+            InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_stamp);
             if (File.Exists(InvImage))
             {
                 System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage);

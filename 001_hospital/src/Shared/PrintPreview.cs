@@ -68,7 +68,7 @@ namespace hospital.Shared
             CurrentY = topMargin;
             int img_y = 0;
 
-            InvImage = Application.StartupPath + "\\Images\\" + functions.biz_logo;
+            InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
             if (File.Exists(InvImage))
             {
                 Image img = Image.FromFile(InvImage);

@@ -58,7 +58,7 @@ namespace hospital.Shared
             CurrentY = topMargin;
             int img_y = 0;
 
-            InvImage = Application.StartupPath + "\\Images\\" + functions.biz_logo;
+            InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
             if (File.Exists(InvImage))
             {
                 System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage);

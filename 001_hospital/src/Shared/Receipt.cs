@@ -94,7 +94,7 @@ namespace hospital.Shared
 
 		void Set_Header(Graphics g)
 		{
-			InvImage = Application.StartupPath + "\\Images\\" + functions.biz_logo;
+			InvImage = System.IO.Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
 			CurrentY = topMargin;
 			// The header is centred from the page's left margin bound, while body lines start at
 			// the fixed leftMargin.
