@@ -118,36 +118,11 @@ namespace mysql_db
             return "http://www.reset.example/account/reset.php?code=";
         }
 
-        //method to execute a non query statement
-        public bool Execute(string sql)
+        //method to execute a non query statement, with its values bound to @0, @1, ...
+        public bool Execute(string sql, params object[] values)
         {
             // Returns true whatever the number of affected rows, including zero. Only
             // MySqlException is caught and logged.
-            try
-            {
-                MySqlConnection conn = new MySqlConnection();
-                conn.ConnectionString = conn_string;
-
-                conn.Open();
-
-                MySqlCommand comm = new MySqlCommand(sql, conn);
-                comm.ExecuteNonQuery();
-
-                comm.Dispose();
-                conn.Dispose();
-                conn.Close();
-                return true;
-            }
-            catch (MySqlException ex)
-            {
-                WriteFile(temp_path + @"\allaria\log.txt", DateTime.Now.ToString() + ": " + ex.Message);
-                Console.WriteLine("Error:" + ex.Message);
-                return false;
-            }
-        }
-        //method to execute a non query statement with its values bound to @0, @1, ...
-        public bool Execute(string sql, params object[] values)
-        {
             try
             {
                 MySqlConnection conn = new MySqlConnection();
@@ -171,7 +146,6 @@ namespace mysql_db
                 return false;
             }
         }
-
         //binds the values of a statement to @0, @1, ...
         private static void Bind(MySqlCommand comm, object[] values)
         {
@@ -187,34 +161,6 @@ namespace mysql_db
             WriteFile(temp_path + @"\allaria\" + system + "_log.txt", DateTime.Now.ToString() + ": " + error);
         }
 
-        //method to fetch a single value
-        public string get_value(string sql)
-        {
-            string value = "";
-            try
-            {
-                DataTable tbl = new DataTable();
-
-                MySqlDataAdapter da = new MySqlDataAdapter(sql, conn_string);
-                da.Fill(tbl);
-                da.Dispose();
-
-                // The value comes from the first column of the last row. An empty result indexes
-                // row -1 and throws, and DBNull becomes "". Both return "", so callers cannot tell
-                // them apart.
-                value = tbl.Rows[tbl.Rows.Count - 1][0].ToString();
-
-                tbl.Dispose();
-            }
-            catch (Exception ex)
-            {
-                WriteFile(temp_path + @"\allaria\log.txt", DateTime.Now.ToString() + ": " + ex.Message);
-                Console.WriteLine("Error:" + ex.Message);
-                value = "";
-            }
-            return value;
-        }
-
         //method to fetch a single value, with the statement's values bound to @0, @1, ...
         public string get_value(string sql, params object[] values)
         {
@@ -228,6 +174,9 @@ namespace mysql_db
                 da.Fill(tbl);
                 da.Dispose();
 
+                // The value comes from the first column of the last row. An empty result indexes
+                // row -1 and throws, and DBNull becomes "". Both return "", so callers cannot tell
+                // them apart.
                 value = tbl.Rows[tbl.Rows.Count - 1][0].ToString();
 
                 tbl.Dispose();
@@ -348,31 +297,10 @@ namespace mysql_db
             return string.Join(".", parts);
         }
 
-        public DataTable fetch_data(string sql)
+        public DataTable fetch_data(string sql, params object[] values)
         {
             // The table is created outside the try, so a failure returns an empty or partly filled
             // table instead of null. The SQL text is printed to the console on failure.
-            DataTable tbl = new DataTable();
-
-            try
-            {
-                MySqlDataAdapter da = new MySqlDataAdapter(sql, conn_string);
-                da.Fill(tbl);
-                da.Dispose();
-
-                return tbl;
-            }
-            catch (Exception ex)
-            {
-                WriteFile(temp_path + @"\allaria\log.txt", DateTime.Now.ToString() + ": " + ex.Message);
-                Console.WriteLine(sql);
-                Console.WriteLine("Error:" + ex.Message);
-                return tbl;
-            }
-        }
-
-        public DataTable fetch_data(string sql, params object[] values)
-        {
             DataTable tbl = new DataTable();
 
             try
