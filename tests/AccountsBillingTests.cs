@@ -230,11 +230,12 @@ public class AccountsBillingTests
             Ui.Answer(() => Ui.Raise(a, "btninvoice_Click"), Ui.Result(DialogResult.Yes));
             Assert.Equal("1|2|450", Q("Select Concat_ws('|', id, p_id, val) From invoices"));
 
-            // The invoiced visit selected and cancelled: the visit found next is paid as itself.
+            // The invoiced visit selected, its payment and bill cancelled: the visit found next is paid as itself.
             C<CheckBox>(a, "checkBox1").Checked = true;
             C<TextBox>(a, "textBox1").Text = "Otieno";
             Pick(queue, "2");
             Assert.Equal("1", C<Label>(a, "lblInvoiceNo").Text);
+            Complete(a, f => Ui.Raise(f, "btnCancel_Click"));
             Ui.Raise(a, "btncancel_Click");
             Ui.Answer(() => Ui.Raise(a, "btnsearch_Click"), FindVisit("Otieno", "3"));
             Ui.Printed(() => Complete(a, Sale("300")));
@@ -281,6 +282,7 @@ public class AccountsBillingTests
             Assert.Contains("Invoice saved.", Ui.Messages);
             Assert.Equal("0", Q("Select Count(*) From invoices"));
             Assert.Equal("0", Q("Select Count(*) From v_bill Where inv_no = 1"));
+            Assert.Equal("0", Q("Select debt From visits"));
         });
     }
 

@@ -19,6 +19,7 @@ namespace hospital.Accounts
         private void btncomplete_Click(object sender, EventArgs e)
         {
             pay_invoice = 0;
+            invoice_no_to_pay = functions.inv_to_pay = 0;
             if (functions.Val(lblInvoiceNo.Text) != 0)
             {
                 pay_invoice = 1;

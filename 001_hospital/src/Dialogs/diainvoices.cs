@@ -3,6 +3,7 @@ namespace hospital.Dialogs
     using hospital.Shared;
     using System;
     using System.ComponentModel;
+    using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -100,12 +101,18 @@ namespace hospital.Dialogs
             // Only an explicit No cancels.
             if (MessageBox.Show("Are you sure?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.No)
             {
-                // Bill lines go first, so no v_bill row is left pointing at a removed invoice.
+                // Bill lines go first, so no v_bill row is left pointing at a removed invoice; their
+                // visits then owe what their remaining lines owe.
+                DataTable visits = functions.conn.fetch_data("Select Distinct v_id From v_bill Where inv_no = @0", this.id);
                 functions.conn.Execute("Delete From v_bill Where inv_no = " + this.id);
                 functions.conn.Execute("Delete From invoices Where id = " + this.id);
                 if (functions.Val(functions.conn.get_value("Select Max(id) From invoices")) == this.id)
                 {
                     functions.conn.Execute("Alter Table invoices auto_increment = " + (this.id - 1));
+                }
+                foreach (DataRow visit in visits.Rows)
+                {
+                    functions.Owed(Convert.ToInt32(visit["v_id"]));
                 }
                 this.loadd();
             }
