@@ -35,6 +35,12 @@ public class DbConnectionTests : IDisposable
         Assert.Equal("a\\b'c", conn.get_value("Select name From t_conn Where id = @0", 2));
         Assert.False(conn.Execute("Insert Into t_conn(nothing) Values(1)"));
         Assert.False(conn.Execute("Insert Into t_conn(nothing) Values(@0)", 1));
+
+        // A statement that fails on the server releases its connection: twenty of them leave no more open.
+        string sql = "Select VARIABLE_VALUE From information_schema.GLOBAL_STATUS Where VARIABLE_NAME = 'THREADS_CONNECTED'";
+        double open = functions.Val(conn.get_value(sql));
+        for (int i = 0; i < 20; i++) conn.Execute("Insert Into t_conn(id) Values(1)");
+        Assert.True(functions.Val(conn.get_value(sql)) < open + 5);
     }
 
     [Fact]

@@ -22,7 +22,7 @@ public class MethodsTests
     public void Amount_in_Words_reads_shillings_and_cents()
     {
         Assert.Equal("One Thousand Two Hundred and Thirty Four Shillings and Fifty  Cents Only", m.Amount_in_Words("1234.50"));
-        Assert.Equal("One Shillings and One Cent Only", m.Amount_in_Words("1.01"));
+        Assert.Equal("One Shilling and One Cent Only", m.Amount_in_Words("1.01"));
         Assert.Equal("zero Shillings Only", m.Amount_in_Words("0"));
     }
 

@@ -63,7 +63,7 @@ namespace myfunctions {
         else
         {
             if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(Num, "One", false)))              
-                res = "One Shillings";                            
+                res = "One Shilling";                            
             else
                 res = res + " Shillings";                         
         }

@@ -125,18 +125,19 @@ namespace mysql_db
             // MySqlException is caught and logged.
             try
             {
-                MySqlConnection conn = new MySqlConnection();
-                conn.ConnectionString = conn_string;
+                // The connection and the command are released whether the statement runs or fails.
+                using (MySqlConnection conn = new MySqlConnection())
+                {
+                    conn.ConnectionString = conn_string;
 
-                conn.Open();
+                    conn.Open();
 
-                MySqlCommand comm = new MySqlCommand(sql, conn);
-                Bind(comm, values);
-                comm.ExecuteNonQuery();
-
-                comm.Dispose();
-                conn.Dispose();
-                conn.Close();
+                    using (MySqlCommand comm = new MySqlCommand(sql, conn))
+                    {
+                        Bind(comm, values);
+                        comm.ExecuteNonQuery();
+                    }
+                }
                 return true;
             }
             catch (MySqlException ex)
