@@ -70,6 +70,7 @@ public class AccountsRecordsTests
         Ui.Run(() =>
         {
             Accounts_Home acc = Open();
+            functions.conn.Execute("Insert Into pay_receipt(r_id,p_id,total_amount,discount,issued,mode,_date) Values(4,'1',900,100,850,'Cash','2001-01-01')");
             Ui.Raise(acc, "reportsToolStripMenuItem_Click");
             Ui.Answer(() => Ui.Raise(acc, "btnfetch_Click"));  // search closed without a choice
             Ui.Answer(() => Ui.Raise(acc, "btnsum_Click"));    // no insurer chosen
@@ -80,11 +81,11 @@ public class AccountsRecordsTests
             Ui.Answer(() => Ui.Raise(acc, "lnkrs_LinkClicked", new LinkLabelLinkClickedEventArgs(null)), Pick("1"));
             Ui.Answer(() => Ui.Raise(acc, "btnfetch_Click"));   // no new search: Jane's statement
             Assert.Equal("Otieno Jane", Ui.Get<Label>(acc, "lblrselected").Text);
-            // Bill lines newest first, then receipts (credit capped at the bill: 1000 paid on 900 - 100).
-            Assert.Equal(new[] { "Old line", "X-ray", "Consultation", "Receipt #1", "Receipt #3" }, Col(acc, "_for"));
-            Assert.Equal(new[] { "1", "2", "1", "", "" }, Col(acc, "qty"));
-            Assert.Equal(new[] { "70", "600", "500", "", "" }, Col(acc, "cost"));
-            Assert.Equal(new[] { "", "", "", "900", "80" }, Col(acc, "credit"));
+            // Bill lines newest first, then receipts (credit capped at the bill: 1000 or 850 paid on 900 - 100).
+            Assert.Equal(new[] { "Old line", "X-ray", "Consultation", "Receipt #1", "Receipt #4", "Receipt #3" }, Col(acc, "_for"));
+            Assert.Equal(new[] { "1", "2", "1", "", "", "" }, Col(acc, "qty"));
+            Assert.Equal(new[] { "70", "600", "500", "", "", "" }, Col(acc, "cost"));
+            Assert.Equal(new[] { "", "", "", "900", "900", "80" }, Col(acc, "credit"));
             Assert.Equal(new[] { "300" }, Col(acc, "balance").Distinct());
             Assert.Equal("Jubilee HM1", Row(acc, 0, "ins", "hmno"));
 
@@ -149,6 +150,14 @@ public class AccountsRecordsTests
             Ui.Answer(() => Ui.Raise(acc, "cancelReceiptToolStripMenuItem_Click"), Ui.Result(DialogResult.Yes));
             Assert.Equal("0 0", functions.conn.get_value("Select Concat((Select Count(*) From pay_receipt Where r_id = 1), ' ', (Select Count(*) From pay_invoice Where r_id = 1))"));
             Assert.Equal(new[] { "2" }, Column(list, 2));
+
+            // A receipt with no lines (a payment on credit of nothing) prints on one page.
+            functions.conn.Execute("Insert Into pay_receipt(r_id,p_id,total_amount,issued,_date) Values(4,'2',50,0,NOW())");
+            Ui.Raise(acc, "btnreports_Click");
+            Select(acc, list, "4");
+            page = Printed(() => Ui.Raise(acc, "printToolStripMenuItem1_Click"));
+            Assert.Contains("Mwangi Paul", page);
+            Assert.Equal(1, page.Count(c => c == '\f'));
         });
     }
 
@@ -203,6 +212,32 @@ public class AccountsRecordsTests
             Assert.Contains("Otieno Jane", page);
             Assert.Contains("X-ray", page);
             Assert.DoesNotMatch(@"\s" + DateTime.Today.Year + @"\s", page);   // Jane's age is unknown (no dob)
+
+            // Her age in whole years (41 until tomorrow's birthday); printed from the preview, the
+            // second drawing keeps the header where the first had it.
+            functions.conn.Execute("Update patients Set dob = @0 Where p_id = 1", DateTime.Today.AddYears(-42).AddDays(1));
+            functions.print_option = 3;
+            string again = Ui.Printed(() => Ui.Answer(() => Ui.Raise(acc, "receToolStripMenuItem_Click"), Ui.PreviewThenPrint), true);
+            Assert.Matches(@"\s41\s", again);
+            Assert.Equal(Indent(page, "Test Hospital"), Indent(again, "Test Hospital"));
+        });
+    }
+
+    static int Indent(string page, string text) => page.Split('\n').First(l => l.Contains(text)).IndexOf(text);
+
+    [Fact]
+    public void A_long_treatment_sheet_wraps_and_runs_onto_more_pages()
+    {
+        Ui.Run(() =>
+        {
+            functions.load_common_variables(1, true);
+            functions.print_option = 1;
+            string text = "Dressing changed daily and the wound cleaned with saline before every new dressing is put on, end of the long line.\n"
+                + string.Join("\n", Enumerable.Range(1, 80).Select(i => "Day " + i + ": reviewed"));
+            string page = Printed(() => new Print_Data("Otieno Jane", text));
+            Assert.Contains("end of the long line.", page);
+            Assert.Contains("Day 80: reviewed", page);
+            Assert.True(page.Count(c => c == '\f') > 1);
         });
     }
 }

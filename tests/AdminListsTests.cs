@@ -274,6 +274,8 @@ public class AdminListsTests
             Ui.Answer(() => Ui.Raise(f, "btnpdosage_Click"), d => { dialog = true; d.Close(); });
             Assert.False(dialog);
             Ui.Raise(f, "btnpregister_Click");
+            // The markers stay, and so does what was typed.
+            Assert.Equal("required.|X1|3", C<ErrorProvider>(f, "err").GetError(C<ComboBox>(f, "cmbpcat")) + "|" + C<TextBox>(f, "txtpcode").Text + "|" + C<TextBox>(f, "txtpcost").Text);
             Assert.Equal("0|0|0", Value("Select CONCAT_WS('|', (Select Count(*) From ph_mls), (Select Count(*) From ph_drugs), (Select Count(*) From ph_dr_cost))"));
         });
     }
@@ -305,7 +307,7 @@ public class AdminListsTests
     }
 
     // Patients 1 and 12; receipts 1 and 2 in 2020, receipt 3 in 2021; X-ray and receipt 2's consultation taxable
-    // (total_tax as the sale's receipt wrote it: 16% of the taxable lines).
+    // (total_tax as the sale's receipt wrote it: the 16% VAT within the taxable lines).
     static void Payments()
     {
         foreach (string sql in new[] {
@@ -313,7 +315,7 @@ public class AdminListsTests
             "Insert Into visits(v_id, p_id) Values(1, 1), (2, 12), (3, 1)",
             "Insert Into v_bill(b_id, v_id, item, cost, tax) Values(1, 1, 'Consultation', 500, 'B'), (2, 1, 'X-ray', 1200, 'A'), (3, 2, 'Consultation', 500, 'A'), (4, 3, 'Lab test', 300, 'B')",
             "Insert Into pay_receipt(r_id, p_id, v_id, total_amount, total_tax, issued, mode, code, s_id, _date) Values" +
-            "(1, '1', 1, 1700, 192, 1700, 'Cash', '', 1, '2020-03-01 10:00'), (2, '12', 2, 500, 80, 500, 'M-Pesa', 'QX1', 1, '2020-06-01 10:00'), (3, '1', 3, 300, 0, 300, 'Cash', '', 1, '2021-02-01 10:00')",
+            "(1, '1', 1, 1700, 165.52, 1700, 'Cash', '', 1, '2020-03-01 10:00'), (2, '12', 2, 500, 68.97, 500, 'M-Pesa', 'QX1', 1, '2020-06-01 10:00'), (3, '1', 3, 300, 0, 300, 'Cash', '', 1, '2021-02-01 10:00')",
             "Insert Into pay_invoice(r_id, item, qty, cost, ordered_by, v_id, bill_id, _date) Values" +
             "(1, 'Consultation', 1, 500, 1, 1, 1, '2020-03-01 10:00'), (1, 'X-ray', 1, 1200, 1, 1, 2, '2020-03-01 10:00'), " +
             "(2, 'Consultation', 1, 500, 1, 2, 3, '2020-06-01 10:00'), (3, 'Lab test', 1, 300, 1, 3, 4, '2021-02-01 10:00')" })
@@ -392,8 +394,13 @@ public class AdminListsTests
             Select(C<ListView>(f, "lsvreports"), 2, "1");
             string text = Ui.Printed(() => Ui.Raise(f, "printToolStripMenuItem1_Click"));
             Assert.Contains("Receipt # 1 ", text);
-            Assert.Contains("192.00", text);
-            Assert.Equal("192|80|0", Value("Select GROUP_CONCAT(total_tax Order By r_id SEPARATOR '|') From pay_receipt"));
+            Assert.Matches(@"1034\.48\s+165\.52", text);   // 1,200 with its VAT: 1,034.48 and 16% of it
+            Assert.Equal("165.52|68.97|0", Value("Select GROUP_CONCAT(total_tax Order By r_id SEPARATOR '|') From pay_receipt"));
+
+            // Printed from its preview, the receipt is drawn twice and still counts its VAT once.
+            functions.print_option = 3;
+            Assert.Matches(@"1034\.48\s+165\.52", Ui.Printed(() => Ui.Answer(() => Ui.Raise(f, "printToolStripMenuItem1_Click"), Ui.PreviewThenPrint)));
+            Assert.Equal("165.52", Value("Select total_tax From pay_receipt Where r_id = 1"));
         });
     }
 

@@ -124,6 +124,16 @@ static class Ui
         return f => { setup?.Invoke(f); Raise(f, handler); };
     }
 
+    // Answers a print preview as a user who prints from it: the preview is drawn, then printed.
+    public static void PreviewThenPrint(Form f)
+    {
+        for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(25); }
+        System.Drawing.Printing.PrintDocument doc = ((PrintPreviewDialog)f).Document;
+        doc.PrintController = new System.Drawing.Printing.StandardPrintController();
+        doc.Print();
+        f.Close();
+    }
+
     // Runs a print and answers the text of the new PDF that the CUPS-PDF printer made of it.
     public static string Printed(Action print, bool layout = false)
     {

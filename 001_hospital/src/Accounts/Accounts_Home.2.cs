@@ -72,6 +72,8 @@ namespace hospital.Accounts
                         total_amt = paid_amount + discount;
 
                     double dbl_recv_amt = 0;
+                    // Stays true only when every line of the payment is recorded.
+                    bool posted = true;
 
                     for (int i = 0; i < dgr.Rows.Count; i++)
                     {
@@ -89,10 +91,10 @@ namespace hospital.Accounts
                                 dblCost = total_amt;
 
 
-                            functions.conn.Execute("Insert Into pay_invoice(r_id, item, qty, cost, ordered_by,inv_no,bill_id,v_id) Values(" + functions.payment_receipt_no.ToString() + ", '" + EscapeSql(dgr.Rows[i].Cells[0].Value.ToString()) + "', '" + functions.Val(dgr.Rows[i].Cells[1].Value.ToString()).ToString() + "', " + dblCost + ", " + dgr.Rows[i].HeaderCell.Tag.ToString() + "," + invoice_no_to_pay + "," + dgr.Rows[i].HeaderCell.Value.ToString() + "," + v_id + ")");
+                            posted &= functions.conn.Execute("Insert Into pay_invoice(r_id, item, qty, cost, ordered_by,inv_no,bill_id,v_id) Values(" + functions.payment_receipt_no.ToString() + ", '" + EscapeSql(dgr.Rows[i].Cells[0].Value.ToString()) + "', '" + functions.Val(dgr.Rows[i].Cells[1].Value.ToString()).ToString() + "', " + dblCost + ", " + dgr.Rows[i].HeaderCell.Tag.ToString() + "," + invoice_no_to_pay + "," + dgr.Rows[i].HeaderCell.Value.ToString() + "," + v_id + ")");
                             total_amt -= dblCost;
 
-                            functions.conn.Execute("Update v_bill Set paid = paid+" + dblCost + " Where b_id = " + dgr.Rows[i].HeaderCell.Value.ToString());
+                            posted &= functions.conn.Execute("Update v_bill Set paid = paid+" + dblCost + " Where b_id = " + dgr.Rows[i].HeaderCell.Value.ToString());
 
                             if (functions.Val(lbltoto.Text) >= functions.Val(dgr.Rows[i].Cells[2].Value.ToString()))
                             {
@@ -106,7 +108,8 @@ namespace hospital.Accounts
                         }
                         catch (Exception psw)
                         {
-
+                            posted = false;
+                            Console.WriteLine(psw.Message);
                         }
                     }
 
@@ -117,7 +120,7 @@ namespace hospital.Accounts
                     }
 
 
-                    functions.conn.Execute("Update visits Set pay = 0 Where v_id = " + v_id.ToString());
+                    if (posted) functions.conn.Execute("Update visits Set pay = 0 Where v_id = " + v_id.ToString());
                     dgr.Rows.Clear();
                     lblname.Text = "";
                     lbltoto.Text = "";
@@ -133,7 +136,8 @@ namespace hospital.Accounts
 
 
 
-                    MessageBox.Show("Transaction Posted Successfully", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (posted) MessageBox.Show("Transaction Posted Successfully", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    else MessageBox.Show("The receipt was saved but not all of its lines were posted.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Queue();
                 }
             }

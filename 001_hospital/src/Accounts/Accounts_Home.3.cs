@@ -21,11 +21,10 @@ namespace hospital.Accounts
         {
             Data.ds ds = new Data.ds();
 
-            // Age subtracts only the year parts, so a patient counts a year older from January
-            // until the birthday. A missing dob gives an empty age.
+            // Age is in whole years since the birth date. A missing dob gives an empty age.
             string sql = "SELECT patients.p_id AS p_id, `b_id`, v_bill.v_id, item AS _for, `qty`, `cost`, `tax`, v_bill._date AS _date, " +
                 "`ordered_by`, `inv_no`, `smart_inc`, `smart_enctype`, `is_prescription`, `paid`, Concat(sname, ' ', onames) As name, hmno, sex, " +
-                "CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age,  IFNULL(f_name, '') As fam, " +
+                "CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age,  IFNULL(f_name, '') As fam, " +
                 "IFNULL(c_name, '') As emp, IFNULL(or_name, '') As ins  FROM `v_bill` LEFT JOIN visits on v_bill.v_id=visits.V_id " +
                 "LEFT Join patients On visits.p_id=patients.p_id Left Join emp_comps On patients.c_id = emp_comps.c_id Left Join org_s " +
                 "On patients.org = org_s.or_id Left Join family On patients.f_id = family.f_id Where patients.p_id = " + this.p_id.ToString() + "   ORDER BY `b_id` DESC";
@@ -68,9 +67,9 @@ namespace hospital.Accounts
 
             // credit is capped at total_amount once the payment plus the discount covers the bill,
             // so change handed back is not counted toward it. With total 900, discount 100 and
-            // issued 1000 the credit is 900; with issued 500 it is 500.
-            sql = "SELECT patients.p_id AS p_id,`r_id`,IF(issued>=total_amount+discount,total_amount,issued)AS credit, `total_tax`, issued, `mode`, `code`, " +
-                "pay_receipt._date AS _date, `s_id`, `status`, `v_id`, Concat(sname, ' ', onames) As name, hmno, sex, CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age,  " +
+            // issued 850 or 1000 the credit is 900; with issued 500 it is 500.
+            sql = "SELECT patients.p_id AS p_id,`r_id`,IF(issued+discount>=total_amount,total_amount,issued)AS credit, `total_tax`, issued, `mode`, `code`, " +
+                "pay_receipt._date AS _date, `s_id`, `status`, `v_id`, Concat(sname, ' ', onames) As name, hmno, sex, CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age,  " +
                 "IFNULL(f_name, '') As fam, IFNULL(c_name, '') As emp, IFNULL(or_name, '') As ins  FROM `pay_receipt` " +
                 "LEFT Join patients On pay_receipt.p_id=patients.p_id Left Join emp_comps On patients.c_id = emp_comps.c_id Left Join org_s On patients.org = org_s.or_id " +
                 "Left Join family On patients.f_id = family.f_id Where patients.p_id =  " + this.p_id.ToString() + "    ORDER BY `_date` DESC;";
@@ -127,7 +126,7 @@ namespace hospital.Accounts
             // The filter on invoices._date drops every v_bill line that has no invoice, because
             // the left-joined date is NULL and fails both comparisons. Both ends of the range are
             // inclusive.
-            string sql = "Select patients.p_id, Concat(sname, ' ', onames) As name, hmno, sex, CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age,  " +
+            string sql = "Select patients.p_id, Concat(sname, ' ', onames) As name, hmno, sex, CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age,  " +
                 "IFNULL(f_name, '') As fam, CONCAT(IFNULL(c_name, '') , ' - ', IFNULL(or_name, '')) As ins, " +
                 "DATE_FORMAT(v_bill._date, '%d-%b-%Y') As _date, item As _for, qty, cost, (Select Sum(cost) From v_bill Left Join visits On v_bill.v_id = visits.v_id Where visits.p_id = patients.p_id) As total, inv_no " +
                 "From v_bill Left Join invoices On v_bill.inv_no = invoices.id Left Join visits On v_bill.v_id = visits.v_id Left Join patients On visits.p_id = patients.p_id " +
@@ -298,13 +297,17 @@ namespace hospital.Accounts
                 return;
             else
             {
-                // The next invoice id is the current maximum plus one. The id stamped on the bill
-                // lines is read back with a second Max query after the insert.
+                // The next invoice id is the current maximum plus one. The bill lines are stamped
+                // with that id once its insert succeeds (another workstation's invoice can't take it).
                 double inv_no = functions.Val(functions.conn.get_value("Select Max(id) From invoices"));
                 // val is the outstanding balance shown on screen, not the sum of the grid lines.
-                functions.conn.Execute("Insert Into invoices(id, p_id, _to, val, _date) Values(" + (inv_no + 1).ToString() + ", " + this.p_id.ToString() +
-                    ", '" + sql_text(this.lblname.Text) + "', " + functions.Val(this.lblBalance.Text).ToString() + ", '" + this.dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss") + "')");
-                int inv_id = int.Parse(functions.Val(functions.conn.get_value("Select Max(id) From invoices")).ToString());
+                if (!functions.conn.Execute("Insert Into invoices(id, p_id, _to, val, _date) Values(" + (inv_no + 1).ToString() + ", " + this.p_id.ToString() +
+                    ", '" + sql_text(this.lblname.Text) + "', " + functions.Val(this.lblBalance.Text).ToString() + ", '" + this.dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss") + "')"))
+                {
+                    MessageBox.Show("The invoice was not saved. Please try again.", "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                int inv_id = int.Parse((inv_no + 1).ToString());
 
                 for (int i = 0; i < dgr.Rows.Count; i++)
                 {
@@ -392,7 +395,7 @@ namespace hospital.Accounts
                     // As with receipts, doctor mode keeps only invoices that have at least one
                     // v_bill line ordered by a matching staff member.
                     if (rdbdoc.Checked)
-                        sql = "Select invoices.id, DATE_FORMAT(invoices._date, '%d-%b-%Y') AS _on, CONCAT('', CONVERT(id, CHAR(16))) AS inv_no, CONCAT(patients.sname, ' ', patients.onames) As payer, hmno, CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, " +
+                        sql = "Select invoices.id, DATE_FORMAT(invoices._date, '%d-%b-%Y') AS _on, CONCAT('', CONVERT(id, CHAR(16))) AS inv_no, CONCAT(patients.sname, ' ', patients.onames) As payer, hmno, CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, " +
                         " IFNULL(f_name, '') As fam, CONCAT(IFNULL(c_name, '') , ' - ', IFNULL(or_name, '')) As ins, FORMAT((Select Sum(cost) From v_bill Where inv_no = invoices.id), 2) As total, claimno, " +
                         "(Select Concat(staff.sname, ' ', staff.onames) From v_bill left Join staff On v_bill.ordered_by = staff.s_id Where inv_no = invoices.id " + and_doc + " Group By v_bill.inv_no) As _by From invoices " +
                         "Left Join patients On invoices.p_id = patients.p_id Left Join emp_comps On patients.c_id = emp_comps.c_id Left Join org_s On patients.org = org_s.or_id " +
@@ -400,7 +403,7 @@ namespace hospital.Accounts
                         "' And invoices._date <= '" + this.dtpreportsto.Value.ToString("yyyy-MM-dd H:mm:ss") + "' " + and_sql +
                         " AND (Select Concat(staff.sname, ' ', staff.onames) From v_bill left Join staff On v_bill.ordered_by = staff.s_id Where inv_no = invoices.id " + and_doc + " Group By v_bill.inv_no) IS NOT NULL ORDER By invoices.id Desc, invoices._date Desc";
                     else
-                        sql = "Select invoices.id, DATE_FORMAT(invoices._date, '%d-%b-%Y') AS _on, CONCAT('', CONVERT(id, CHAR(16))) AS inv_no, CONCAT(patients.sname, ' ', patients.onames) As payer, hmno, CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, " +
+                        sql = "Select invoices.id, DATE_FORMAT(invoices._date, '%d-%b-%Y') AS _on, CONCAT('', CONVERT(id, CHAR(16))) AS inv_no, CONCAT(patients.sname, ' ', patients.onames) As payer, hmno, CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, " +
                         " IFNULL(f_name, '') As fam, CONCAT(IFNULL(c_name, '') , ' - ', IFNULL(or_name, '')) As ins, FORMAT((Select Sum(cost) From v_bill Where inv_no = invoices.id), 2) As total, claimno, " +
                         "(Select Concat(staff.sname, ' ', staff.onames) From v_bill left Join staff On v_bill.ordered_by = staff.s_id Where inv_no = invoices.id " + and_doc + " Group By v_bill.inv_no) As _by From invoices " +
                         "Left Join patients On invoices.p_id = patients.p_id Left Join emp_comps On patients.c_id = emp_comps.c_id Left Join org_s On patients.org = org_s.or_id " +

@@ -409,7 +409,7 @@ namespace hospital.Accounts
                 // each item's Tag as a visit id. LPAD pads the patient number to six digits, so 42
                 // shows as "000042".
                 sql = "Select visits.v_id, LPAD(CONVERT(patients.p_id, CHAR(16)),6,0) AS p_no, CONCAT(patients.sname, ' ', patients.onames) AS patient,debt, sex, "
-                        + " CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, "
+                        + " CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, "
                         + " rel, CONCAT(pa_guardian.sname, ' ', pa_guardian.onames) AS guardian, pa_guardian.id_no, pa_guardian.phone, pa_guardian.email, pa_guardian.address "
                         + " From visits Left Join patients On visits.p_id = patients.p_id "
                         + " Left Join pa_guardian On patients.p_id = pa_guardian.p_id "
@@ -419,7 +419,7 @@ namespace hospital.Accounts
             else if (chkcleared.Checked)
             {
                 sql = "Select visits.v_id, LPAD(CONVERT(patients.p_id, CHAR(16)),6,0) AS p_no, CONCAT(patients.sname, ' ', patients.onames) AS patient, sex, "
-                        + " CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, "
+                        + " CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, "
                         + " rel, CONCAT(pa_guardian.sname, ' ', pa_guardian.onames) AS guardian, pa_guardian.id_no, pa_guardian.phone, pa_guardian.email, pa_guardian.address "
                         + " From visits Left Join patients On visits.p_id = patients.p_id "
                         + " Left Join pa_guardian On patients.p_id = pa_guardian.p_id "
@@ -429,7 +429,7 @@ namespace hospital.Accounts
             else
             {
                 sql = "Select visits.v_id, LPAD(CONVERT(patients.p_id, CHAR(16)),6,0) AS p_no, CONCAT(patients.sname, ' ', patients.onames) AS patient, sex, "
-                        + " CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, "
+                        + " CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, "
                         + " rel, CONCAT(pa_guardian.sname, ' ', pa_guardian.onames) AS guardian, pa_guardian.id_no, pa_guardian.phone, pa_guardian.email, pa_guardian.address "
                         + " From visits Left Join patients On visits.p_id = patients.p_id "
                         + " Left Join pa_guardian On patients.p_id = pa_guardian.p_id "

@@ -144,9 +144,12 @@ namespace hospital.Administrator
                     string tblst = "INSERT INTO staff (sname, onames, tel, sex, address, education, email, id_no, bank, bankacc) " +
                         "VALUES('" + functions.conn.sql_check(txbsurname.Text) + "','" + functions.conn.sql_check(txbothernames.Text) + "','" + functions.conn.sql_check(txbphone1.Text) + "','" + functions.conn.sql_check(cmbsex.Text) + "','" 
                         + functions.conn.sql_check(txbaddress.Text) + "', '" + functions.conn.sql_check(txteducation.Text) + "', '" + functions.conn.sql_check(txbemail.Text) + "','"  + functions.conn.sql_check(txbid.Text) + "','" + functions.conn.sql_check(txbBankName.Text) + "','" + functions.conn.sql_check(txbBankAcc.Text) + "')";
-                    functions.conn.Execute(tblst);
-                    MessageBox.Show("Staff member registered successfully");
-                    clear();
+                    if (functions.conn.Execute(tblst))
+                    {
+                        MessageBox.Show("Staff member registered successfully");
+                        clear();
+                    }
+                    else MessageBox.Show("Staff member not registered. Please check the details.");
                 }
 
                 catch(Exception e) { Console.WriteLine(e.Message); }
@@ -170,7 +173,11 @@ namespace hospital.Administrator
                         + "address = '" + functions.conn.sql_check(txbaddress.Text) + "', email = '" + functions.conn.sql_check(txbemail.Text) + "', id_no = '" + functions.conn.sql_check(txbid.Text) + "', bank = '" 
                         + functions.conn.sql_check(txbBankName.Text) + "', bankacc = '" + functions.conn.sql_check(txbBankAcc.Text) + "',"
                         + " education = '" + functions.conn.sql_check(txteducation.Text) + "' WHERE id_no = '" + functions.conn.sql_check(txbsearch.Text) + "'";
-                    functions.conn.Execute(tblst);
+                    if (!functions.conn.Execute(tblst))
+                    {
+                        MessageBox.Show("Staff member data not updated. Please check the details.");
+                        return;
+                    }
                     int id = int.Parse(functions.conn.get_value("Select s_id From staff Where id_no = '" + functions.conn.sql_check(txbid.Text) + "'"));
                     MessageBox.Show("Staff member data updated successfully");
                     clear();
@@ -386,7 +393,8 @@ namespace hospital.Administrator
 					cmbclassa.Text = "A";
 				if (py_id > 0)
 				{
-					functions.conn.Execute("Update payables Set payable = '" + functions.conn.sql_check(txtapaidfor.Text) + "', payable_at = '" + functions.conn.sql_check(cmbapplieson.Text) + "', taxable = '" + functions.int_value(chkataxable.Checked) + "' Where py_id = " + py_id);
+					if (!functions.conn.Execute("Update payables Set payable = '" + functions.conn.sql_check(txtapaidfor.Text) + "', payable_at = '" + functions.conn.sql_check(cmbapplieson.Text) + "', taxable = '" + functions.int_value(chkataxable.Checked) + "' Where py_id = " + py_id))
+						throw new Exception("the charge was not saved");
 
 					if(functions.Val(txtacost.Text) != functions.Cost(py_id,cmbclassa.Text))                                 //If the amounts are the same dont update
 						functions.conn.Execute("Insert Into pay_cost (py_id, cost, grp) Values(" + py_id + ", " + functions.Val(txtacost.Text) + ", '" + functions.conn.sql_check(cmbclassa.Text) +"')");
@@ -395,9 +403,12 @@ namespace hospital.Administrator
 				else
 				{
 					if (functions.conn.Execute("Insert Into payables(payable, payable_at, taxable) Values('" + functions.conn.sql_check(txtapaidfor.Text) + "', '" + functions.conn.sql_check(cmbapplieson.Text) + "', '" + functions.int_value(chkataxable.Checked) + "')"))
-					{ }
-					py_id = int.Parse(functions.conn.get_value("Select Max(py_id) From payables"));
-					functions.conn.Execute("Insert Into pay_cost (py_id, cost,grp) Values(" + py_id + ", " + functions.Val(txtacost.Text) + ", '" + functions.conn.sql_check(cmbclassa.Text) + "')");
+					{
+						// The cost goes to the charge just saved, not to one another user added.
+						py_id = int.Parse(functions.conn.get_value("Select Max(py_id) From payables Where payable = @0", txtapaidfor.Text));
+						functions.conn.Execute("Insert Into pay_cost (py_id, cost,grp) Values(" + py_id + ", " + functions.Val(txtacost.Text) + ", '" + functions.conn.sql_check(cmbclassa.Text) + "')");
+					}
+					else throw new Exception("the charge was not saved");
 				}
 
 				txtapaidfor.Text = "";
@@ -409,7 +420,12 @@ namespace hospital.Administrator
 				btnadelete.Enabled = false;
 				Charges();
 			}
-			catch(Exception) {}
+			catch(Exception ex)
+			{
+				// The entry stays on screen to be saved again.
+				Console.WriteLine(ex.Message);
+				MessageBox.Show("Saving failed with the error: " + ex.Message + ".", "Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
         }
 
         private void lsvacharges_SelectedIndexChanged(object sender, EventArgs e)
@@ -522,7 +538,7 @@ namespace hospital.Administrator
         
         private void btnpdosage_Click(object sender, EventArgs e)
         {
-            ph_register();
+            if (!ph_register()) return;
             diadosage f = new diadosage(ml_id, cmbpdrug.Text + " " + txtpmls.Text);
 
             //Clear items

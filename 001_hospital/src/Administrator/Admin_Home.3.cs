@@ -8,7 +8,8 @@ namespace hospital.Administrator
 {
     public partial class Admin_Home : Form
     {
-        private void ph_register()
+        // Answers false when a required field is empty (its error marker is set) and nothing is saved.
+        private bool ph_register()
         {
             err.Clear();
             int cat_id = 0;
@@ -24,6 +25,7 @@ namespace hospital.Administrator
 
                 if (cmbDrugType.Text == "")
                     err.SetError(cmbDrugType, "required.");
+                return false;
             }
             else
             {
@@ -61,12 +63,13 @@ namespace hospital.Administrator
 
                 Ph_Drugs();
             }
+            return true;
         }
 
 
         private void btnpregister_Click(object sender, EventArgs e)
         {
-            ph_register(); 
+            if (!ph_register()) return;
 
             txtpcode.Text = "";
             txtpcost.Text = "";
@@ -317,7 +320,8 @@ namespace hospital.Administrator
 
                 if (py_id > 0)
                 {
-                    functions.conn.Execute("Update procedures Set proc = '" + functions.conn.sql_check(txtprname.Text) + "', pr_code = '" + functions.conn.sql_check(txtprcode.Text) + "', taxable = '" + functions.int_value(chkprtax.Checked) + "' Where pr_id = " + py_id);
+                    if (!functions.conn.Execute("Update procedures Set proc = '" + functions.conn.sql_check(txtprname.Text) + "', pr_code = '" + functions.conn.sql_check(txtprcode.Text) + "', taxable = '" + functions.int_value(chkprtax.Checked) + "' Where pr_id = " + py_id))
+                        throw new Exception("the procedure was not saved");
                     if (functions.Val(txtprcharge.Text) != functions.Proc_Cost(py_id, cmbclass.Text))
                     {
                         functions.conn.Execute("Insert Into proc_cost (pr_id, cost, grp) Values(" + py_id + ", " + (functions.Val(txtprcharge.Text)) + ", '" + functions.conn.sql_check(cmbclass.Text) + "')");
@@ -327,16 +331,22 @@ namespace hospital.Administrator
 
                 else
                 {
-                    functions.conn.Execute("Insert Into procedures(proc, pr_code, taxable) Values('" + functions.conn.sql_check(txtprname.Text) + "', '" + functions.conn.sql_check(txtprcode.Text) + "', '" + functions.int_value(chkprtax.Checked) + "')");
+                    if (functions.conn.Execute("Insert Into procedures(proc, pr_code, taxable) Values('" + functions.conn.sql_check(txtprname.Text) + "', '" + functions.conn.sql_check(txtprcode.Text) + "', '" + functions.int_value(chkprtax.Checked) + "')"))
+                    {
+                        // The cost goes to the procedure just saved, not to one another user added.
+                        py_id = int.Parse(functions.conn.get_value("Select Max(pr_id) From procedures Where proc = @0", txtprname.Text));
 
-                    py_id = int.Parse(functions.conn.get_value("Select Max(pr_id) From procedures"));
-
-                    functions.conn.Execute("Insert Into proc_cost (pr_id, cost, grp) Values(" + py_id + ", " + (functions.Val(txtprcharge.Text)) + ", '" + functions.conn.sql_check(cmbclass.Text) + "')");
+                        functions.conn.Execute("Insert Into proc_cost (pr_id, cost, grp) Values(" + py_id + ", " + (functions.Val(txtprcharge.Text)) + ", '" + functions.conn.sql_check(cmbclass.Text) + "')");
+                    }
+                    else throw new Exception("the procedure was not saved");
                 }
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                // The entry stays on screen to be saved again.
+                MessageBox.Show("Saving failed with the error: " + ex.Message + ".", "Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
 
             txtprname.Text = "";

@@ -548,15 +548,18 @@ namespace hospital.Administrator
                     }
                     catch (Exception ex)
                     {
-                        functions.conn.Execute("Insert Into business(name, address, phone, l_head, logo, slogan, vat, pin,inv_prefix) Values('" +
-                                functions.conn.sql_check(txtname.Text) +
-                                "', '" + functions.conn.sql_check(txtaddress.Text) +
-                                "', '" + functions.conn.sql_check(txtphone.Text) +
-                                "', '" + functions.conn.sql_check(txtheadlogo.Text) +
-                                "', '" + functions.conn.sql_check(txtlogo.Text) +
-                                "', '" + functions.conn.sql_check(txtslogan.Text) +
-                                "', '" + functions.conn.sql_check(txtVAT.Text) +
-                                "', '" + functions.conn.sql_check(txtPIN.Text) + "','" + functions.conn.sql_check(txt_inv_prefix.Text) + "')");
+                        // The business table keeps a single row: a failure after it was written
+                        // (such as a VAT rate that is not a number) adds none.
+                        if (functions.Val(functions.conn.get_value("Select Count(id) From business")) == 0)
+                            functions.conn.Execute("Insert Into business(name, address, phone, l_head, logo, slogan, vat, pin,inv_prefix) Values('" +
+                                    functions.conn.sql_check(txtname.Text) +
+                                    "', '" + functions.conn.sql_check(txtaddress.Text) +
+                                    "', '" + functions.conn.sql_check(txtphone.Text) +
+                                    "', '" + functions.conn.sql_check(txtheadlogo.Text) +
+                                    "', '" + functions.conn.sql_check(txtlogo.Text) +
+                                    "', '" + functions.conn.sql_check(txtslogan.Text) +
+                                    "', '" + functions.conn.sql_check(txtVAT.Text) +
+                                    "', '" + functions.conn.sql_check(txtPIN.Text) + "','" + functions.conn.sql_check(txt_inv_prefix.Text) + "')");
 
                         Console.WriteLine(ex.Message);
                     }

@@ -453,6 +453,10 @@ namespace hospital.Dialogs
                     {
                         this.Close();
                     }
+                    else
+                    {
+                        MessageBox.Show("The spouse details were not saved. Please check them.", "Spouse", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
                 }
                 catch (Exception exception)
                 {
@@ -472,6 +476,10 @@ namespace hospital.Dialogs
                     if (dbConnection.Execute(str))
                     {
                         this.Close();
+                    }
+                    else
+                    {
+                        MessageBox.Show("The spouse details were not saved. Please check them.", "Spouse", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 catch (Exception exception)

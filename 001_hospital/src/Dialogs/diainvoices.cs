@@ -106,7 +106,7 @@ namespace hospital.Dialogs
                 DataTable visits = functions.conn.fetch_data("Select Distinct v_id From v_bill Where inv_no = @0", this.id);
                 functions.conn.Execute("Delete From v_bill Where inv_no = " + this.id);
                 functions.conn.Execute("Delete From invoices Where id = " + this.id);
-                if (functions.Val(functions.conn.get_value("Select Max(id) From invoices")) == this.id)
+                if (functions.Val(functions.conn.get_value("Select Max(id) From invoices")) < this.id)
                 {
                     functions.conn.Execute("Alter Table invoices auto_increment = " + (this.id - 1));
                 }

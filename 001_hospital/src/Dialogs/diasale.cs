@@ -114,7 +114,10 @@ namespace hospital.Dialogs
             }
             catch (Exception exc)
             {
+                // The receipt may already be saved, so the dialog closes rather than take it twice.
                 Console.WriteLine(exc.Message);
+                MessageBox.Show("The payment was not completed: " + exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult = DialogResult.Cancel;
             }
         }
 

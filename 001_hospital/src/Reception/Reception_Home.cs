@@ -36,11 +36,11 @@ namespace hospital.Reception
             string strsql ="";
             if(cmbthis.SelectedIndex == 0)
             {
-                // LPAD shows the patient number as six digits, so 42 becomes "000042". Age is only
-                // this year minus the birth year, and it is empty when dob is null.
+                // LPAD shows the patient number as six digits, so 42 becomes "000042". Age is in
+                // whole years since the birth date, and it is empty when dob is null.
                 strsql = "Select p_apps.id, DATE_FORMAT(p_apps.app_date, '%h:%i %p'), " +
                         "LPAD(CONVERT(patients.p_id, CHAR(16)),6,0) AS p_no, CONCAT(patients.sname, ' ', patients.onames) AS patient, sex,notes, " +
-                        "CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, " +
+                        "CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, " +
                         "birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, " +
                         "rel, CONCAT(pa_guardian.sname, ' ', pa_guardian.onames) AS guardian, pa_guardian.id_no, pa_guardian.phone, pa_guardian.email, pa_guardian.address "+
                         "From p_apps " +
@@ -55,7 +55,7 @@ namespace hospital.Reception
                 // becomes "07", to match the form of '%u'.
                 strsql = "Select p_apps.id, DATE_FORMAT(p_apps.app_date, '%a, %h:%i %p'), " +
                         "LPAD(CONVERT(patients.p_id, CHAR(16)),6,0) AS p_no, CONCAT(patients.sname, ' ', patients.onames) AS patient, sex,notes, " +
-                        "CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, " +
+                        "CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, " +
                         "birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, " +
                         "rel, CONCAT(pa_guardian.sname, ' ', pa_guardian.onames) AS guardian, pa_guardian.id_no, pa_guardian.phone, pa_guardian.email, pa_guardian.address "+
                         "From p_apps " +
@@ -69,7 +69,7 @@ namespace hospital.Reception
                 // Both sides use year and month, so only this calendar month matches.
                 strsql = "Select p_apps.id, DATE_FORMAT(p_apps.app_date, '%a %D, %h:%i %p'), " +
                         "LPAD(CONVERT(patients.p_id, CHAR(16)),6,0) AS p_no, CONCAT(patients.sname, ' ', patients.onames) AS patient, sex,notes, " +
-                        "CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age, " +
+                        "CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age, " +
                         "birth_no, patients.id_no, county, division, patients.phone, patients.email, patients.address, " +
                         "rel, CONCAT(pa_guardian.sname, ' ', pa_guardian.onames) AS guardian, pa_guardian.id_no, pa_guardian.phone, pa_guardian.email, pa_guardian.address "+
                         "From p_apps " +

@@ -64,6 +64,8 @@ namespace hospital.Shared
                 try { prnPreview.Document = prnDocument; prnPreview.ShowDialog(); }
                 catch (Exception e1) { MessageBox.Show(e1.ToString()); }
             }
+            prnDocument.Dispose(); prnDialog.Dispose(); prnPreview.Dispose();
+            Dotted_Line.Dispose(); Full_Line.Dispose(); TotalFont.Dispose(); ReceiptFont.Dispose(); header1.Dispose(); header2.Dispose(); BlackBrush.Dispose();
         }
 
         ~Invoice()
@@ -79,12 +81,14 @@ namespace hospital.Shared
             InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
             if (File.Exists(InvImage))
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage);
-                // The logo is centred in a 100-unit-wide box. With CurrentX at 0, x = (560 - 100)
-                // / 2 = 230.
-                var xx = CurrentX + (ReceiptWidth - 100) / 2;
-                img_y = 70;
-                g.DrawImage(img, xx, CurrentY + 5, 100, 70);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage))
+                {
+                    // The logo is centred in a 100-unit-wide box. With CurrentX at 0, x = (560 -
+                    // 100) / 2 = 230.
+                    var xx = CurrentX + (ReceiptWidth - 100) / 2;
+                    img_y = 70;
+                    g.DrawImage(img, xx, CurrentY + 5, 100, 70);
+                }
             }
 
             g.DrawLine(Dotted_Line, leftMargin, CurrentY, leftMargin, ReceiptHeight);
@@ -104,7 +108,7 @@ namespace hospital.Shared
             int L_Center_Title3 = CurrentX + (ReceiptWidth - xxx3) / 2;
             int L_Center_Title4 = CurrentX + (ReceiptWidth - xxx4) / 2;
 
-            int L_Center_Title2 = CurrentX + (ReceiptWidth - (int)g.MeasureString(vat_pin, header2).Width) / 2;
+            int L_Center_Title2 = CurrentX + (ReceiptWidth - (int)g.MeasureString(vat_pin, header1).Width) / 2;
 
             int startX = leftMargin;
 
@@ -192,8 +196,7 @@ namespace hospital.Shared
             // Pads the patient id to six digits, so 123 prints as 000123.
             g.DrawString(string.Format("{0:000000.#}", patient_id), ReceiptFont, BlackBrush, leftMargin + 10, CurrentY + 6);
             g.DrawString(functions.conn.get_value("Select hmno From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()), CurrentY + 6);
-            // Age is the current year minus the birth year. Month and day are ignored, so a
-            // patient whose birthday has not come yet this year shows one year older.
+            // Age is in whole years since the birth date.
             g.DrawString(functions.patient_age(patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY + 6);
             g.DrawString(functions.conn.get_value("Select SUBSTR(IFNULL(sex, ' '), 1, 1) From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 3, CurrentY + 6);
             g.DrawString(functions.conn.get_value("Select claimno From invoices Where id = " + int.Parse(dt.Rows[0]["inv_no"].ToString()).ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 4, CurrentY + 6);
@@ -230,6 +233,7 @@ namespace hospital.Shared
                 vert_start = vert_start + 20; ;
                 g.DrawLine(light_line, leftMargin + 10, vert_start, ReceiptWidth - 10, vert_start);
             }
+            light_line.Dispose();
 
             CurrentY += 8;
             functions.cost_payable = 0;
@@ -261,8 +265,7 @@ namespace hospital.Shared
                     CurrentY += 20;
 
                     // After the last row the loop breaks with blnFlag set, so the totals block is
-                    // drawn. A failing row also sets blnFlag, so the totals then show only the
-                    // rows summed before the failure.
+                    // drawn.
                     if (i == (item_counter - 1))
                     {
                         blnFlag = true; break;
@@ -271,7 +274,10 @@ namespace hospital.Shared
                 }
                 catch(Exception ex) 
                 { 
-                    Console.WriteLine("Error 1: " + ex.Message); blnFlag = true; break;
+                    // The rows after a failing one are still printed and summed.
+                    Console.WriteLine("Error 1: " + ex.Message);
+                    if (i >= item_counter - 1) { blnFlag = true; break; }
+                    i++;
                 }
             }
             // Every exit is a break with i still below item_counter. That yields false, so the
@@ -352,6 +358,8 @@ namespace hospital.Shared
                 topMargin = 20;
                 ReceiptWidth = 560;
                 ReceiptHeight = 800;
+                // The slogan moves CurrentX; each rendering (a preview, then its print) starts at 0.
+                CurrentX = 0;
                 Dotted_Line.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
                 Set_Header(e.Graphics);
@@ -368,8 +376,8 @@ namespace hospital.Shared
             InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_stamp);
             if (File.Exists(InvImage))
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage);
-                g.DrawImage(img, x, y, 160, 70);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage))
+                    g.DrawImage(img, x, y, 160, 70);
             }
         }
     }

@@ -61,6 +61,8 @@ namespace hospital.Shared
                 try { prnPreview.Document = prnDocument; prnPreview.ShowDialog(); }
                 catch (Exception e1) { MessageBox.Show(e1.ToString()); }
             }
+            prnDocument.Dispose(); prnDialog.Dispose(); prnPreview.Dispose();
+            Dotted_Line.Dispose(); TotalFont.Dispose(); ReceiptFont.Dispose(); header1.Dispose(); header2.Dispose(); BlackBrush.Dispose();
         }
 
         void Set_Header(Graphics g)
@@ -71,9 +73,9 @@ namespace hospital.Shared
             InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
             if (File.Exists(InvImage))
             {
-                Image img = Image.FromFile(InvImage);
+                using (Image img = Image.FromFile(InvImage))
+                    g.DrawImage(img, leftMargin + (ReceiptWidth - 100) / 2, CurrentY + 5, 100, 70);
                 img_y = 70;
-                g.DrawImage(img, leftMargin + (ReceiptWidth - 100) / 2, CurrentY + 5, 100, 70);
             }
 
             // The logo's room is kept even without a name, so the title never overlaps it.

@@ -17,6 +17,7 @@ namespace hospital.Shared
             prnDialog = new PrintDialog();
             prnPreview = new PrintPreviewDialog();
             prnDocument = new PrintDocument();
+            this.prnDocument.BeginPrint += new PrintEventHandler(this.prnDocument_BeginPrint);
             this.prnDocument.PrintPage += new PrintPageEventHandler(this.prnDocument_PrintPage);
             mgonjwa = patient;
             content = data;
@@ -46,6 +47,8 @@ namespace hospital.Shared
                 try { prnPreview.Document = prnDocument; prnPreview.ShowDialog(); }
                 catch (Exception e1) { MessageBox.Show(e1.ToString()); }
             }
+            prnDocument.Dispose(); prnDialog.Dispose(); prnPreview.Dispose();
+            Dotted_Line.Dispose(); Full_Line.Dispose(); TotalFont.Dispose(); ReceiptFont.Dispose(); header1.Dispose(); header2.Dispose(); BlackBrush.Dispose();
         }
 
         ~Print_Data()
@@ -61,10 +64,12 @@ namespace hospital.Shared
             InvImage = Path.Combine(Application.StartupPath, "Images", functions.biz_logo);
             if (File.Exists(InvImage))
             {
-                System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage);
-                var xx = CurrentX + (ReceiptWidth - 100) / 2;
-                img_y = 70;
-                g.DrawImage(img, xx, CurrentY + 5, 100, 70);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage))
+                {
+                    var xx = CurrentX + (ReceiptWidth - 100) / 2;
+                    img_y = 70;
+                    g.DrawImage(img, xx, CurrentY + 5, 100, 70);
+                }
             }
 
             g.DrawLine(Dotted_Line, leftMargin, CurrentY, leftMargin, ReceiptHeight);
@@ -115,9 +120,13 @@ namespace hospital.Shared
 
         void SetData(System.Drawing.Graphics g, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            // Drawn at a single point, so the text wraps only at line breaks already in content.
-            // Longer lines keep going to the right.
-            g.DrawString(content, ReceiptFont, BlackBrush, leftMargin + 15, CurrentY);
+            // Long lines wrap inside the frame; the text that does not fit goes on the next page.
+            SizeF area = new SizeF(ReceiptWidth - leftMargin - 30, ReceiptHeight - CurrentY - 10);
+            int chars, filled;
+            g.MeasureString(rest, ReceiptFont, area, StringFormat.GenericDefault, out chars, out filled);
+            g.DrawString(rest.Substring(0, chars), ReceiptFont, BlackBrush, new RectangleF(new PointF(leftMargin + 15, CurrentY), area));
+            rest = rest.Substring(chars);
+            e.HasMorePages = rest.Length > 0 && chars > 0;
         }
 
         void SetFooter(System.Drawing.Graphics g)
@@ -131,6 +140,12 @@ namespace hospital.Shared
             CurrentY += 50;
             g.DrawString(functions.biz_slogan, ReceiptFont, BlackBrush, CurrentX, CurrentY);
 
+        }
+
+        // Each print (a preview, then its print) starts from the whole text.
+        private void prnDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            rest = content;
         }
 
         /// <summary>
@@ -166,7 +181,7 @@ namespace hospital.Shared
         Font header2 = new Font("Cambria", 11, FontStyle.Regular);
         SolidBrush BlackBrush = new SolidBrush(Color.Black);
         int CurrentY, CurrentX, InvTitleHeight, leftMargin, topMargin, ReceiptHeight, ReceiptWidth, InvSubTitleHeight, ReceiptFontHeight;
-        string doc = "TREATMENT PROCESS", InvImage = "", content = "", mgonjwa = "";
+        string doc = "TREATMENT PROCESS", InvImage = "", content = "", mgonjwa = "", rest = "";
         
         int lines;
     }

@@ -85,7 +85,8 @@ namespace hospital.Shared
 					MessageBox.Show(ex.ToString());
 				}
 			}
-			
+			prnDocument.Dispose(); prnDialog.Dispose(); prnPreview.Dispose();
+			TotalFont.Dispose(); ReceiptFont.Dispose(); BlackBrush.Dispose();
 		}
 
 		~Receipt() 
@@ -103,10 +104,12 @@ namespace hospital.Shared
 			int ImageHeight = 0;
 			if (System.IO.File.Exists(InvImage))
 			{
-				Bitmap img = new Bitmap(InvImage);
-				int Left = CurrentX + (ReceiptWidth - 80) / 2;
-				ImageHeight = 80;
-				g.DrawImage(img, Left, CurrentY, 80, 80);
+				using (Bitmap img = new Bitmap(InvImage))
+				{
+					int Left = CurrentX + (ReceiptWidth - 80) / 2;
+					ImageHeight = 80;
+					g.DrawImage(img, Left, CurrentY, 80, 80);
+				}
 			}
 			InvTitleHeight = (int)ReceiptFont.GetHeight(g);
 			InvSubTitleHeight = (int)ReceiptFont.GetHeight(g);
@@ -123,10 +126,12 @@ namespace hospital.Shared
 			int Left_VAT_pos = CurrentX + (ReceiptWidth - (int)g.MeasureString(vat_pin, ReceiptFont).Width) / 2;
 			
 
-			// Each header line moves down before drawing, so a blank field leaves no gap.
+			// Each header line moves down before drawing, so a blank field leaves no gap; the logo's
+			// height counts whatever follows it.
+			CurrentY = CurrentY + ImageHeight;
 			if(functions.biz_name.Trim(' ')!="")
 			{
-				CurrentY = CurrentY + ImageHeight + 5;
+				CurrentY = CurrentY + 5;
 				g.DrawString(functions.biz_name, ReceiptFont, BlackBrush, Left_Name_pos, CurrentY);
 			}
 
@@ -165,6 +170,8 @@ namespace hospital.Shared
 			decimal itemtotal = 00;
 			bool flag = false;
 			int posLeft = leftMargin;
+			// Each rendering (a preview, then its print) sums the VAT base afresh.
+			tax_this = 0;
 
 			CurrentY = CurrentY + ReceiptFontHeight + 10;
 			g.DrawString("PARTICULAR", ReceiptFont, BlackBrush, posLeft, CurrentY);
@@ -172,7 +179,7 @@ namespace hospital.Shared
 			g.DrawString("AMOUNT", ReceiptFont, BlackBrush, PriceX + 95, CurrentY);
 			CurrentY = CurrentY + 16;
 			// With ReceiptWidth 100 the rule ends at x = 270.
-			g.DrawLine(new Pen(Brushes.Black), leftMargin, CurrentY, float.Parse((ReceiptWidth * 2.7).ToString()), CurrentY);
+			g.DrawLine(Pens.Black, leftMargin, CurrentY, float.Parse((ReceiptWidth * 2.7).ToString()), CurrentY);
 			CurrentY = CurrentY + 8;
 
 			while (index < items)
@@ -216,13 +223,18 @@ namespace hospital.Shared
 				catch (Exception ev)
 				{
 					Console.WriteLine("Error 1: " + ev.Message);
-					flag = true;
-					break;
+					// The rows after a failing one are still printed.
+					if (index >= items - 1)
+					{
+						flag = true;
+						break;
+					}
+					index++;
 				}
 			}
-			// After the last row the loop breaks with index = items - 1, so no further page is
-			// requested.
-			if (index < items)
+			// The receipt is one page: the loop breaks on its last row, and an empty grid has no
+			// rows to go on with.
+			if (index <= items)
 				e.HasMorePages = false;
 			else
 				e.HasMorePages = true;
@@ -242,7 +254,7 @@ namespace hospital.Shared
 
 			int pos1 = AmountPosition + (int)g.MeasureString("AMOUNT", ReceiptFont).Width - 75;
 			CurrentY = CurrentY + 10;
-			g.DrawLine(new Pen(Brushes.Black), leftMargin, CurrentY, pos1, CurrentY);
+			g.DrawLine(Pens.Black, leftMargin, CurrentY, pos1, CurrentY);
 			stotal = "TOTAL COST";
 			CurrentY = CurrentY + ReceiptFontHeight;
 			g.DrawString(stotal, TotalFont, BlackBrush, leftMargin, CurrentY);
@@ -274,22 +286,23 @@ namespace hospital.Shared
 
 
 			CurrentY = CurrentY + ReceiptFontHeight + 8;
-			g.DrawLine(new Pen(Brushes.Black), leftMargin, CurrentY, pos1, CurrentY);
+			g.DrawLine(Pens.Black, leftMargin, CurrentY, pos1, CurrentY);
 
 			CurrentX = leftMargin + ((pos1 - leftMargin) - (int)g.MeasureString("VAT RATE     VATABLE AMT     VAT", ReceiptFont).Width) / 2;
 			CurrentY = CurrentY + ReceiptFontHeight;
 			g.DrawString("VAT RATE     VATABLE AMT     VAT", ReceiptFont, BlackBrush, CurrentX, CurrentY);
 
-			// The VAT is rate% of tax_this, and the vatable amount is the remainder. With a rate
-			// of 16 and a tax_this of 116, VAT is 18.56 and the vatable amount is 97.44.
-			stotal = String.Format("{0:0.00}", functions.tax_rate)+"%      " + String.Format("{0:0.00}", tax_this - (functions.tax_rate/100 * tax_this))
-							+ "     " + String.Format("{0:0.00}", (functions.tax_rate/100 * tax_this));
+			// tax_this includes its VAT, which is rate% of the vatable amount. With a rate of 16 and
+			// a tax_this of 116, the vatable amount is 100 and VAT is 16.
+			double vat = tax_this * functions.tax_rate / (100 + functions.tax_rate);
+			stotal = String.Format("{0:0.00}", functions.tax_rate)+"%      " + String.Format("{0:0.00}", tax_this - vat)
+							+ "     " + String.Format("{0:0.00}", vat);
 			// This runs on every page render, so a preview and a print both write total_tax. otc
 			// selects which receipt table is updated.
 			if (functions.otc == 1)
-				functions.conn.Execute("Update otc_pay_receipt Set total_tax = " + String.Format("{0:0.00}", functions.tax_rate / 100 * tax_this) + " Where r_id = " + functions.payment_receipt_no.ToString());
+				functions.conn.Execute("Update otc_pay_receipt Set total_tax = " + String.Format("{0:0.00}", vat) + " Where r_id = " + functions.payment_receipt_no.ToString());
 			else
-				functions.conn.Execute("Update pay_receipt Set total_tax = " + String.Format("{0:0.00}", functions.tax_rate / 100 * tax_this) + " Where r_id = " + functions.payment_receipt_no.ToString());
+				functions.conn.Execute("Update pay_receipt Set total_tax = " + String.Format("{0:0.00}", vat) + " Where r_id = " + functions.payment_receipt_no.ToString());
 			CurrentX = leftMargin + ((pos1 - leftMargin) - (int)g.MeasureString(stotal, ReceiptFont).Width) / 2;
 			CurrentY = CurrentY + ReceiptFontHeight;
 			g.DrawString(stotal, ReceiptFont, BlackBrush, CurrentX, CurrentY);
@@ -310,7 +323,7 @@ namespace hospital.Shared
 			CurrentY = CurrentY + ReceiptFontHeight;
 			g.DrawString("You were served by: " + functions.user.Rows[0]["sname"].ToString(), ReceiptFont, BlackBrush, CurrentX, CurrentY);
 
-			CurrentX = leftMargin + ((pos1 - leftMargin) - (int)g.MeasureString("Rpt # " + functions.payment_receipt_no.ToString() + " :: " +  DateTime.Now.ToString(), ReceiptFont).Width) / 2;
+			CurrentX = leftMargin + ((pos1 - leftMargin) - (int)g.MeasureString("Receipt # " + functions.payment_receipt_no.ToString() + " :: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString(), ReceiptFont).Width) / 2;
 			CurrentY = CurrentY + ReceiptFontHeight;
 			g.DrawString("Receipt # " + functions.payment_receipt_no.ToString() + " :: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString(), ReceiptFont, BlackBrush, CurrentX, CurrentY);
 

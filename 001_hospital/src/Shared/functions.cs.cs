@@ -782,7 +782,7 @@ namespace hospital.Shared
                 if (payed)
                 {
                     //update receipt. gets la cost
-                    conn.Execute("Insert Into pay_invoice(r_id, item, cost, qty, ordered_by) Values(" + inv_no + ", '" + check_sql(item) + "', " + cost + ", " + qty + ", " + change + ")");
+                    conn.Execute("Insert Into pay_invoice(r_id, item, cost, qty, ordered_by) Values(" + inv_no + ", '" + check_sql(item) + "', " + cost + ", " + qty + ", " + functions.Val(functions.user.Rows[0]["s_id"].ToString()) + ")");
 
                     double amt = Val(conn.get_value("Select Sum(cost) From pay_invoice Where r_id = " + inv_no));
                     conn.Execute("Update pay_receipt Set total_amount = " + amt + " Where r_id = " + inv_no);
@@ -906,11 +906,13 @@ namespace hospital.Shared
             {
                 if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%Y') From patients Where p_id = " + p_id)) != 0)
                 {
-                    if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%Y') From patients Where p_id = " + p_id)) == functions.Val(DateTime.Today.ToString("yyyy")))
+                    // Months run on across the new year: renewed in December, January is month 13.
+                    double years = functions.Val(DateTime.Today.ToString("yyyy")) - functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%Y') From patients Where p_id = " + p_id));
+                    if (years >= 0)
                     {
-                        if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%m') From patients Where p_id = " + p_id)) + card_renewal_time > functions.Val(DateTime.Today.ToString("MM"))) return "";
+                        if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%m') From patients Where p_id = " + p_id)) + card_renewal_time > functions.Val(DateTime.Today.ToString("MM")) + 12 * years) return "";
 
-                        if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%m') From patients Where p_id = " + p_id)) + card_renewal_time == functions.Val(DateTime.Today.ToString("MM")))
+                        if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%m') From patients Where p_id = " + p_id)) + card_renewal_time == functions.Val(DateTime.Today.ToString("MM")) + 12 * years)
                         {
                             if (functions.Val(conn.get_value("SELECT DATE_FORMAT(renew_date, '%d') From patients Where p_id = " + p_id)) >= functions.Val(DateTime.Today.ToString("dd"))) return "";
                             else return "Card Renewal";
@@ -1015,7 +1017,7 @@ namespace hospital.Shared
         {
             try
             {
-                string sql = "Select CONVERT(IFNULL(DATE_FORMAT(NOW(), '%Y')-DATE_FORMAT(dob, '%Y'), ''), CHAR(16)) As age From patients WHERE p_id='" + check_sql(p_id) + "'";
+                string sql = "Select CONVERT(IFNULL(TIMESTAMPDIFF(YEAR, dob, CURDATE()), ''), CHAR(16)) As age From patients WHERE p_id='" + check_sql(p_id) + "'";
                 return conn.get_value(sql);
             }
             catch (Exception e)
