@@ -263,22 +263,20 @@ namespace hospital.Shared
                     g.DrawString(MyData, ReceiptFont, BlackBrush, Offset + 410, CurrentY);
 
                     CurrentY += 20;
-
-                    // After the last row the loop breaks with blnFlag set, so the totals block is
-                    // drawn.
-                    if (i == (item_counter - 1))
-                    {
-                        blnFlag = true; break;
-                    }
-                    i++;
                 }
                 catch(Exception ex) 
                 { 
                     // The rows after a failing one are still printed and summed.
                     Console.WriteLine("Error 1: " + ex.Message);
-                    if (i >= item_counter - 1) { blnFlag = true; break; }
-                    i++;
                 }
+
+                // After the last row the loop breaks with blnFlag set, so the totals block is
+                // drawn.
+                if (i == (item_counter - 1))
+                {
+                    blnFlag = true; break;
+                }
+                i++;
             }
             // Every exit is a break with i still below item_counter. That yields false, so the
             // document ends after this page.

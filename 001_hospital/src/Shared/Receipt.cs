@@ -212,32 +212,21 @@ namespace hospital.Shared
 					g.DrawString(particular, ReceiptFont, BlackBrush, amountX, CurrentY);
 
 					CurrentY = CurrentY + ReceiptFontHeight + 3;
-					if (index == items - 1)
-					{
-						flag = true;
-						break;
-					}
-					index++;
-
 				}
 				catch (Exception ev)
 				{
-					Console.WriteLine("Error 1: " + ev.Message);
 					// The rows after a failing one are still printed.
-					if (index >= items - 1)
-					{
-						flag = true;
-						break;
-					}
-					index++;
+					Console.WriteLine("Error 1: " + ev.Message);
 				}
+				if (index == items - 1)
+				{
+					flag = true;
+					break;
+				}
+				index++;
 			}
-			// The receipt is one page: the loop breaks on its last row, and an empty grid has no
-			// rows to go on with.
-			if (index <= items)
-				e.HasMorePages = false;
-			else
-				e.HasMorePages = true;
+			// The receipt is one page, an empty grid included.
+			e.HasMorePages = false;
 
 			if (flag == true)
 			{
