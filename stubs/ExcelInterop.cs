@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel (Excel, a host program with no interop here): an in-memory
-// workbook with only the members functions.cs.cs calls. Open reads a comma-separated text file.
+// workbook with only the members functions.cs calls. Open reads a comma-separated text file.
 using System;
 using System.Collections.Generic;
 using System.IO;
