@@ -18,11 +18,11 @@ if ! mysqladmin ping --silent 2>/dev/null; then
   (mysqld_safe >/dev/null 2>&1 &)
   for i in $(seq 60); do mysqladmin ping --silent 2>/dev/null && break; sleep 1; done
 fi
-password=$(grep -oP 'public static string password = "\K[^"]*' 001_hospital/src/Shared/functions.cs)
+password=$(grep -oP 'public static string password = "\K[^"]*' hospital/src/Shared/functions.cs)
 mysql -uroot -e "ALTER USER root@localhost IDENTIFIED VIA unix_socket OR mysql_native_password USING PASSWORD('$password')"
 if ! mysql -uroot -e "USE hospital" 2>/dev/null; then
   mysql -uroot -e "CREATE DATABASE hospital"
-  mysql -uroot hospital < 001_hospital/hospital.sql
+  mysql -uroot hospital < hospital/hospital.sql
 fi
 
 # CUPS with cups-pdf as the default printer: a printed page lands as a PDF in ~/PDF.

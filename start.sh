@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")"
 ./setup.sh
-dotnet build 001_hospital/hospital.csproj
-cd 001_hospital/bin/Debug/net48
+dotnet build hospital/hospital.csproj
+cd hospital/bin/Debug/net48
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono hospital.exe; else exec mono hospital.exe; fi
