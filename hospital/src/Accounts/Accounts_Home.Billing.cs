@@ -10,12 +10,6 @@ namespace hospital.Accounts
 {
     public partial class Accounts_Home : Form
     {
-        private static string EscapeSql(string value)
-        {
-            if (value == null) return "";
-            return value.Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private void btncomplete_Click(object sender, EventArgs e)
         {
             pay_invoice = 0;
@@ -91,7 +85,7 @@ namespace hospital.Accounts
                                 dblCost = total_amt;
 
 
-                            posted &= functions.conn.Execute("Insert Into pay_invoice(r_id, item, qty, cost, ordered_by,inv_no,bill_id,v_id) Values(" + functions.payment_receipt_no.ToString() + ", '" + EscapeSql(dgr.Rows[i].Cells[0].Value.ToString()) + "', '" + functions.Val(dgr.Rows[i].Cells[1].Value.ToString()).ToString() + "', " + dblCost + ", " + dgr.Rows[i].HeaderCell.Tag.ToString() + "," + invoice_no_to_pay + "," + dgr.Rows[i].HeaderCell.Value.ToString() + "," + v_id + ")");
+                            posted &= functions.conn.Execute("Insert Into pay_invoice(r_id, item, qty, cost, ordered_by,inv_no,bill_id,v_id) Values(" + functions.payment_receipt_no.ToString() + ", '" + Sql_Escape(dgr.Rows[i].Cells[0].Value.ToString()) + "', '" + functions.Val(dgr.Rows[i].Cells[1].Value.ToString()).ToString() + "', " + dblCost + ", " + dgr.Rows[i].HeaderCell.Tag.ToString() + "," + invoice_no_to_pay + "," + dgr.Rows[i].HeaderCell.Value.ToString() + "," + v_id + ")");
                             total_amt -= dblCost;
 
                             posted &= functions.conn.Execute("Update v_bill Set paid = paid+" + dblCost + " Where b_id = " + dgr.Rows[i].HeaderCell.Value.ToString());
@@ -116,7 +110,7 @@ namespace hospital.Accounts
 
                     if (dgr.Rows.Count > 0)
                     {
-                        Receipt r = new Receipt(lblname.Text, dgr);
+                        new Receipt(lblname.Text, dgr);
                     }
 
 
@@ -317,15 +311,13 @@ namespace hospital.Accounts
 
         private void lsvaccounts_DoubleClick(object sender, EventArgs e)
         {
-            diafamilymembers f = null;
-
             if (rdbfamilies.Checked)
             {
-                f = new diafamilymembers(o_id, selected, false);
+                new diafamilymembers(o_id, selected, false);
             }
             else if (rdbcompanies.Checked)
             {
-                f = new diafamilymembers(o_id, selected, true);
+                new diafamilymembers(o_id, selected, true);
             }
 
 
@@ -336,7 +328,7 @@ namespace hospital.Accounts
             limit = functions.ConvertToInt(cmbLimit.Text);
 
             string comm = "";
-            string search = EscapeSql(txtsearchpts.Text);
+            string search = Sql_Escape(txtsearchpts.Text);
 
 
 
@@ -471,7 +463,7 @@ namespace hospital.Accounts
 
         private void btnpt1print_Click(object sender, EventArgs e)
         {
-            PrintPreview f = new PrintPreview(lsvaccounts, "UNCLEARED BALANCES RECORDS");
+            new PrintPreview(lsvaccounts, "UNCLEARED BALANCES RECORDS");
         }
 
         private void logOutToolStripMenuItem_Click(object sender, EventArgs e)
@@ -490,7 +482,7 @@ namespace hospital.Accounts
                 if (dtbl.Rows.Count == 0) return;
 
 
-                Shared.Invoice inv = new Shared.Invoice(o_id, dtbl);
+                new Shared.Invoice(o_id, dtbl);
             }
             else if (rdbfamilies.Checked)
             {
@@ -504,7 +496,7 @@ namespace hospital.Accounts
                     if (dtbl.Rows.Count == 0) continue;
 
 
-                    Shared.Invoice inv = new Shared.Invoice(int.Parse(dtbl1.Rows[i][0].ToString()), dtbl);
+                    new Shared.Invoice(int.Parse(dtbl1.Rows[i][0].ToString()), dtbl);
                 }
             }
             else if (rdbcompanies.Checked)
@@ -519,19 +511,19 @@ namespace hospital.Accounts
                     if (dtbl.Rows.Count == 0) continue;
 
 
-                    Shared.Invoice inv = new Shared.Invoice(int.Parse(dtbl1.Rows[i][0].ToString()), dtbl);
+                    new Shared.Invoice(int.Parse(dtbl1.Rows[i][0].ToString()), dtbl);
                 }
             }
         }
 
         private void changePasswordToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            diachangepass f = new diachangepass();
+            new diachangepass();
         }
 
         private void btnsearch_Click(object sender, EventArgs e)
         {
-            diasearch f = new diasearch(true);
+            new diasearch(true);
             dgr.Rows.Clear();
             v_id = int.Parse(functions.Val(functions.pass_value).ToString());
             Load_Bill();
@@ -540,7 +532,7 @@ namespace hospital.Accounts
 
         private void btnbill_Click(object sender, EventArgs e)
         {
-            Dialogs.diainvoices f = new Dialogs.diainvoices();
+            new Dialogs.diainvoices();
             bill_id = 0;
         }
 

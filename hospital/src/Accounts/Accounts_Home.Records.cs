@@ -20,7 +20,7 @@ namespace hospital.Accounts
 			{
 				return;
 			}
-			diareceiptdetails _diareceiptdetail = new diareceiptdetails(this.r_id);
+			new diareceiptdetails(this.r_id);
 		}
 		/// <summary>
 		/// Print the selected receipt
@@ -29,10 +29,10 @@ namespace hospital.Accounts
 		{
 			// The receipt's amounts are kept in shared fields of functions, where they stay until
 			// the next print replaces them.
-			System.Data.DataTable dataTable = functions.conn.fetch_data(string.Concat("Select * From pay_invoice Where r_id = ", this.r_id));
-			functions.cost_payable = functions.Val(functions.conn.get_value(string.Concat("Select total_amount From pay_receipt Where r_id = ", this.r_id)));
-			functions.paid_amount = functions.Val(functions.conn.get_value(string.Concat("Select issued From pay_receipt Where r_id = ", this.r_id)));
-			functions.discount = functions.Val(functions.conn.get_value(string.Concat("Select discount From pay_receipt Where r_id = ", this.r_id)));
+			DataTable dataTable = functions.conn.fetch_data("Select * From pay_invoice Where r_id = " + this.r_id);
+			functions.cost_payable = functions.Val(functions.conn.get_value("Select total_amount From pay_receipt Where r_id = " + this.r_id));
+			functions.paid_amount = functions.Val(functions.conn.get_value("Select issued From pay_receipt Where r_id = " + this.r_id));
+			functions.discount = functions.Val(functions.conn.get_value("Select discount From pay_receipt Where r_id = " + this.r_id));
 			functions.payment_receipt_no = this.r_id; functions.otc = 0;
 			// The grid must be empty because rows are filled by the same index i as the data rows.
 			this.dgrx.Rows.Clear();
@@ -41,25 +41,24 @@ namespace hospital.Accounts
 				// A row that fails is written to the console and the loop goes on to the next.
 				try
 				{
-					DataGridView dataGridView = this.dgrx;
 					DataRow item = dataTable.Rows[i];
-					dataGridView.Rows.Add();
+					this.dgrx.Rows.Add();
 					// Besides the visible cells, each row carries sl_id, ordered_by and cost in
 					// its header and tags.
-					dataGridView.Rows[i].HeaderCell.Value = item["sl_id"].ToString();
-					dataGridView.Rows[i].HeaderCell.Tag = item["ordered_by"].ToString();
-					dataGridView.Rows[i].Tag = item["cost"].ToString();
-					dataGridView.Rows[i].ErrorText = functions.conn.get_value("Select tax From v_bill Where b_id = " + item["bill_id"]);
-					dataGridView.Rows[i].Cells[0].Value = item["item"].ToString();
-					dataGridView.Rows[i].Cells[1].Value = item["qty"].ToString();
-					dataGridView.Rows[i].Cells[2].Value = item["cost"].ToString();
+					this.dgrx.Rows[i].HeaderCell.Value = item["sl_id"].ToString();
+					this.dgrx.Rows[i].HeaderCell.Tag = item["ordered_by"].ToString();
+					this.dgrx.Rows[i].Tag = item["cost"].ToString();
+					this.dgrx.Rows[i].ErrorText = functions.conn.get_value("Select tax From v_bill Where b_id = " + item["bill_id"]);
+					this.dgrx.Rows[i].Cells[0].Value = item["item"].ToString();
+					this.dgrx.Rows[i].Cells[1].Value = item["qty"].ToString();
+					this.dgrx.Rows[i].Cells[2].Value = item["cost"].ToString();
 				}
-				catch (Exception _Exception)
+				catch (Exception ex)
 				{
-					Console.WriteLine(_Exception.Message);
+					Console.WriteLine(ex.Message);
 				}
 			}
-			Receipt _Receipt = new Receipt(this.name, this.dgrx);
+			new Receipt(this.name, this.dgrx);
 		}
 
 
@@ -123,7 +122,7 @@ namespace hospital.Accounts
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			PrintPreview _PrintPreview = new PrintPreview(this.lsvOtc, "OTC SALES RECORDS RECEIPTS : FROM " + this.dtpfrom.Text + " TO " + this.dtpTo.Text);
+			new PrintPreview(this.lsvOtc, "OTC SALES RECORDS RECEIPTS : FROM " + this.dtpfrom.Text + " TO " + this.dtpTo.Text);
 		}
 
 		private void tsOtcSales_Click(object sender, EventArgs e)
@@ -148,7 +147,7 @@ namespace hospital.Accounts
 
 		protected override void Dispose(bool disposing)
 		{
-			if ((!disposing ? false : this.components != null))
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

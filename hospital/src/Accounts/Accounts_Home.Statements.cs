@@ -8,15 +8,6 @@ namespace hospital.Accounts
 {
     public partial class Accounts_Home : Form
     {
-        // Methods
-        private static string sql_text(string value)
-        {
-            // Backslashes are doubled because MySQL treats them as escapes inside quoted strings,
-            // and single quotes are doubled, so O'Brien becomes O''Brien. Null gives an empty
-            // string.
-            return value == null ? "" : value.Replace("\\", "\\\\").Replace("'", "''");
-        }
-
         private void patient_statement()
         {
             Data.ds ds = new Data.ds();
@@ -243,7 +234,7 @@ namespace hospital.Accounts
             // a fresh sum of its bill lines.
             string sql = "Select patients.p_id, invoices.id, val As amount, CONCAT(patients.sname, ' ', patients.onames) AS patient, c_name, or_name, f_name, hmno, claimno " +
                 "From invoices Left Join patients On invoices.p_id = patients.p_id Left Join family On patients.f_id = family.f_id Left Join org_s On patients.org = org_s.or_id " +
-                "Left Join emp_comps On patients.c_id = emp_comps.c_id Where or_name = '" + sql_text(cmbins.Text) + "' " +
+                "Left Join emp_comps On patients.c_id = emp_comps.c_id Where or_name = '" + Sql_Escape(cmbins.Text) + "' " +
                 "And invoices._date >= '" + this.dtprf.Value.ToString("yyyy-MM-dd H:mm:ss") + "' And invoices._date <= '" + this.dtprt.Value.ToString("yyyy-MM-dd H:mm:ss") + "' Order By invoices.id ASC";
 
             DataTable dt = functions.conn.fetch_data(sql);
@@ -302,7 +293,7 @@ namespace hospital.Accounts
                 double inv_no = functions.Val(functions.conn.get_value("Select Max(id) From invoices"));
                 // val is the outstanding balance shown on screen, not the sum of the grid lines.
                 if (!functions.conn.Execute("Insert Into invoices(id, p_id, _to, val, _date) Values(" + (inv_no + 1).ToString() + ", " + this.p_id.ToString() +
-                    ", '" + sql_text(this.lblname.Text) + "', " + functions.Val(this.lblBalance.Text).ToString() + ", '" + this.dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss") + "')"))
+                    ", '" + Sql_Escape(this.lblname.Text) + "', " + functions.Val(this.lblBalance.Text).ToString() + ", '" + this.dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss") + "')"))
                 {
                     MessageBox.Show("The invoice was not saved. Please try again.", "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -362,7 +353,7 @@ namespace hospital.Accounts
             try
             {
                 string sql = "", and_sql = "", and_doc = "";
-                string search = sql_text(txtreports.Text);
+                string search = Sql_Escape(txtreports.Text);
 
                 // The search text is escaped for quotes, but % and _ typed by the user still act
                 // as LIKE wildcards. Patient mode also matches on p_id.

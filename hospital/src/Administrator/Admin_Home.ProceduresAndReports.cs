@@ -262,11 +262,11 @@ namespace hospital.Administrator
 
         private void Pr_Charges()
         {
-            string str = "", ssqll = "";
+            string str = "", sql = "";
 
             str = "  (proc Like '%" + functions.conn.sql_check(txtSearchPro.Text) + "%' Or pr_code Like '%" + functions.conn.sql_check(txtSearchPro.Text) + "%' ) ";
 
-            ssqll = "Select pr_id, pr_code, proc, IF(taxable=1,'YES', 'NO'),(Select grp From proc_cost Where pc_id = (Select Max(pc_id) From proc_cost Where pr_id = procedures.pr_id)), FORMAT((Select cost From proc_cost Where pc_id = (Select Max(pc_id) From proc_cost Where pr_id = procedures.pr_id)), 2) From procedures Where deleted = 0 AND " + str + " Order by proc Asc LIMIT " + functions.ConvertToInt(cmbLimit.Text);
+            sql = "Select pr_id, pr_code, proc, IF(taxable=1,'YES', 'NO'),(Select grp From proc_cost Where pc_id = (Select Max(pc_id) From proc_cost Where pr_id = procedures.pr_id)), FORMAT((Select cost From proc_cost Where pc_id = (Select Max(pc_id) From proc_cost Where pr_id = procedures.pr_id)), 2) From procedures Where deleted = 0 AND " + str + " Order by proc Asc LIMIT " + functions.ConvertToInt(cmbLimit.Text);
 
             lsvprocs.Clear();
             lsvprocs.GridLines = true;
@@ -279,7 +279,7 @@ namespace hospital.Administrator
             lsvprocs.Columns.Add("CLASS", 80);
             lsvprocs.Columns.Add("CHARGED AMOUNT", 150);
             
-            functions.load_listview(ssqll, lsvprocs);
+            functions.load_listview(sql, lsvprocs);
         }
 
         private void lnkprnew_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -403,12 +403,12 @@ namespace hospital.Administrator
 
         private void btnaprint1_Click(object sender, EventArgs e)
         {
-            PrintPreview aa = new PrintPreview(lsvacharges, "APPLICABLE CHARGES RECORDS");
+            new PrintPreview(lsvacharges, "APPLICABLE CHARGES RECORDS");
         }
 
         private void btnpprint1_Click(object sender, EventArgs e)
         {
-            PrintPreview aa = new PrintPreview(lsvpharmacy, "PHARMACY");
+            new PrintPreview(lsvpharmacy, "PHARMACY");
         }
         private void logOutToolStripMenuItem1_Click(object sender, EventArgs e)
         {
@@ -417,7 +417,7 @@ namespace hospital.Administrator
 
         private void changePasswordToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            diachangepass aa = new diachangepass();
+            new diachangepass();
         }
 
         private void tpreports_Click(object sender, EventArgs e)
@@ -500,7 +500,7 @@ namespace hospital.Administrator
 
         private void btnreportsprint_Click(object sender, EventArgs e)
         {
-            PrintPreview aa = new PrintPreview(lsvreports, "ACCOUNTS RECORDS : " + cmbreports.Text + txtreports.Text + " FROM " + dtpreportsfrom.Text + " TO " + dtpreportsto.Text);
+            new PrintPreview(lsvreports, "ACCOUNTS RECORDS : " + cmbreports.Text + txtreports.Text + " FROM " + dtpreportsfrom.Text + " TO " + dtpreportsto.Text);
         }
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
@@ -512,7 +512,7 @@ namespace hospital.Administrator
             if (r_id == 0)
                 return;
 
-            hospital.Dialogs.diareceiptdetails aa = new Dialogs.diareceiptdetails(r_id);
+            new Dialogs.diareceiptdetails(r_id);
         }
 
         private void cancelReceiptToolStripMenuItem_Click(object sender, EventArgs e)
@@ -567,10 +567,9 @@ namespace hospital.Administrator
         {
             try
             {
-                hospital.Dialogs.diasearch aa = new Dialogs.diasearch(false);
-                p_id = "";
-                p_id = hospital.Shared.functions.pass_value;
-                lblpatient.Text = hospital.Shared.functions.conn.get_value("Select CONCAT('payment RECORDS FOR ', patients.sname, ' ', patients.onames, '  , Patient No. ', CONVERT(patients.p_id, CHAR(16))) AS patient From patients WHERE p_id = '" + hospital.Shared.functions.conn.sql_check(p_id) + "'").ToUpper();
+                new Dialogs.diasearch(false);
+                p_id = functions.pass_value;
+                lblpatient.Text = functions.conn.get_value("Select CONCAT('payment RECORDS FOR ', patients.sname, ' ', patients.onames, '  , Patient No. ', CONVERT(patients.p_id, CHAR(16))) AS patient From patients WHERE p_id = '" + functions.conn.sql_check(p_id) + "'").ToUpper();
             }
             catch (Exception ex)
             {
@@ -610,7 +609,7 @@ namespace hospital.Administrator
                 }
             }
 
-            Receipt aa = new Receipt(name, dgr);
+            new Receipt(name, dgr);
         }
 
         private void pane_Paint(object sender, PaintEventArgs e)

@@ -57,7 +57,7 @@ namespace hospital.Administrator
 
         private void btnadminstprint_Click(object sender, EventArgs e)
         {
-            PrintPreview f = new PrintPreview(lsvstaff, "STAFF RECORDS");
+            new PrintPreview(lsvstaff, "STAFF RECORDS");
         }
 
 
@@ -220,7 +220,7 @@ namespace hospital.Administrator
         }
         private void btnstaffprint_Click(object sender, EventArgs e)
         {
-            PrintPreview f = new PrintPreview(lsviewstaff, "STAFF RECORDS");            
+            new PrintPreview(lsviewstaff, "STAFF RECORDS");            
         }
 
         private void rdnRegnew_CheckedChanged(object sender, EventArgs e)
@@ -310,7 +310,7 @@ namespace hospital.Administrator
         {           
             try
             {
-                InputBox f = new InputBox ("Staff department", "Please enter the new department name:");
+                new InputBox("Staff department", "Please enter the new department name:");
                 if(functions.pass_value != "")
                     functions.conn.Execute("Insert Into staff_dept(dept) Values('" + functions.conn.sql_check(functions.pass_value) + "')");
             }
@@ -359,7 +359,7 @@ namespace hospital.Administrator
 
         private void lnkaadd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-			diaadd_depstaff f = new diaadd_depstaff(4);
+			new diaadd_depstaff(4);
 			//Get the staffing list
 			functions.Load_Department_staff(lsvastaff,"accounts");
         }
@@ -466,28 +466,28 @@ namespace hospital.Administrator
 		
         private void lnkradd_staff_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-			diaadd_depstaff f = new diaadd_depstaff(2);
+			new diaadd_depstaff(2);
 			//Get the staffing list
 			functions.Load_Department_staff(lsvrstaff,"reception");
         }
 
         private void lnkcadd_staff_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            diaadd_depstaff f = new diaadd_depstaff(3);
+            new diaadd_depstaff(3);
 			//Get the staffing list
 			functions.Load_Department_staff(lsvcstaff,"consult");
         }
 
         private void lnkladd_staff_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            diaadd_depstaff f = new diaadd_depstaff(5);
+            new diaadd_depstaff(5);
 			//Get the staffing list
 			functions.Load_Department_staff(lsvlstaff,"lab");
         }
 		
         private void lnkpstaff_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            diaadd_depstaff f = new diaadd_depstaff(6);
+            new diaadd_depstaff(6);
 			//Get the staffing list
 			functions.Load_Department_staff(lsvpstaff,"pharmacy");
         }
@@ -518,7 +518,7 @@ namespace hospital.Administrator
 
         private void lnkpnewcat_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            InputBox f = new InputBox("Category", "Please enter the name of the new category:");
+            new InputBox("Category", "Please enter the name of the new category:");
             if(functions.pass_value.Trim(' ') != "")
                 functions.conn.Execute("Insert Into ph_drug_cats(cat_name) Values('" + functions.conn.sql_check(functions.pass_value.Trim(' ')) + "')");
             cmbpcat.Items.Clear();
@@ -539,7 +539,7 @@ namespace hospital.Administrator
         private void btnpdosage_Click(object sender, EventArgs e)
         {
             if (!ph_register()) return;
-            diadosage f = new diadosage(ml_id, cmbpdrug.Text + " " + txtpmls.Text);
+            new diadosage(ml_id, cmbpdrug.Text + " " + txtpmls.Text);
 
             //Clear items
             txtpcode.Text = "";

@@ -75,9 +75,8 @@ namespace hospital.Administrator
                     functions.conn.Execute("ALTER TABLE `payables` ADD `class` VARCHAR(32) NOT NULL DEFAULT ' ' ;");
                     functions.conn.Execute("ALTER TABLE `business` ADD `inv_prefix` VARCHAR(64) NOT NULL DEFAULT ' ' , ADD `lr` VARCHAR(256) NOT NULL DEFAULT 'DEMO' ;");
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    Exception exception = ex;
                 }
                 Load_Staff();
                 // functions.user must hold the logged-in user in row 0. If it is empty this
@@ -97,9 +96,8 @@ namespace hospital.Administrator
                 cmbLimit.SelectedIndex = 0;
                 cmbLimitCharges.SelectedIndex = 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Exception exception = ex;
             }
         }
 

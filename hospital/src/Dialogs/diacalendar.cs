@@ -43,11 +43,10 @@ namespace hospital.Dialogs
 			// Rows are appended to the notes below, so the box is cleared first.
 			this.txtnotes.Text = "";
 			this.panew.Visible = false;
-			int num = 0;
-			int num2 = 0;
+			int x = 0;
+			int y = 0;
 			MonthCalendar.HitTestInfo hitTestInfo = this.cal.HitTest(e.Location);
-			bool flag = hitTestInfo.HitArea == MonthCalendar.HitArea.Date;
-			if (flag)
+			if (hitTestInfo.HitArea == MonthCalendar.HitArea.Date)
 			{
 				// The link handlers parse this text back with DateTime.Parse, so the format must
 				// stay parseable.
@@ -56,78 +55,59 @@ namespace hospital.Dialogs
 				// Both sides are formatted as day-month-year, so every booking on that day matches
 				// whatever its time. Rows come back in time order.
 				this.dt = functions.conn.fetch_data("Select Concat(sname, ' ', onames) As patient, DATE_FORMAT(app_date, '%h:%i %p') As _time, notes From p_apps Left Join patients On p_apps.p_id = patients.p_id Where DATE_FORMAT(app_date, '%d-%m-%Y') = '" + hitTestInfo.Time.ToString("dd-MM-yyyy") + "' Order By app_date Asc");
-				bool flag2 = this.dt.Rows.Count > 0;
-				if (flag2)
+				if (this.dt.Rows.Count > 0)
 				{
-					int i = 0;
-					while (i < this.dt.Rows.Count)
+					for (int i = 0; i < this.dt.Rows.Count; i++)
 					{
 						try
 						{
-							RichTextBox richTextBox = this.txtnotes;
-							string text = richTextBox.Text;
-							richTextBox.Text = string.Concat(new string[]
-							{
-								text,
-								"TIME: ",
-								this.dt.Rows[i][1].ToString(),
-								"\nPATIENT: ",
-								this.dt.Rows[i][0].ToString(),
-								"\nDETAILS:\n",
-								this.dt.Rows[i][2].ToString(),
-								"\n\n"
-							});
+							this.txtnotes.Text += "TIME: " + this.dt.Rows[i][1].ToString() + "\nPATIENT: " + this.dt.Rows[i][0].ToString() + "\nDETAILS:\n" + this.dt.Rows[i][2].ToString() + "\n\n";
 						}
 						catch (Exception ex)
 						{
 							Console.WriteLine(ex.Message);
 						}
-						i++;
 					}
 					// Keep the pane inside the calendar. On a 900-wide calendar, a click at X=700
 					// gives 700+286=986, so X becomes 900-286=614.
-					bool flag3 = e.X + this.pane.Size.Width <= this.cal.Size.Width;
-					if (flag3)
+					if (e.X + this.pane.Size.Width <= this.cal.Size.Width)
 					{
-						num = e.X;
+						x = e.X;
 					}
 					else
 					{
-						num = this.cal.Size.Width - this.pane.Size.Width;
+						x = this.cal.Size.Width - this.pane.Size.Width;
 					}
-					bool flag4 = e.Y + this.pane.Size.Height <= this.cal.Size.Height;
-					if (flag4)
+					if (e.Y + this.pane.Size.Height <= this.cal.Size.Height)
 					{
-						num2 = e.Y;
+						y = e.Y;
 					}
 					else
 					{
-						num2 = this.cal.Size.Height - this.pane.Size.Height;
+						y = this.cal.Size.Height - this.pane.Size.Height;
 					}
-					this.pane.Location = new Point(num, num2);
+					this.pane.Location = new Point(x, y);
 					this.pane.Visible = true;
 				}
 				else
 				{
-					bool flag5 = e.X + this.panew.Size.Width <= this.cal.Size.Width;
-					if (flag5)
+					if (e.X + this.panew.Size.Width <= this.cal.Size.Width)
 					{
-						num = e.X;
+						x = e.X;
 					}
 					else
 					{
-						num = this.cal.Size.Width - this.panew.Size.Width;
+						x = this.cal.Size.Width - this.panew.Size.Width;
 					}
-					bool flag6 = e.Y + this.panew.Size.Height <= this.cal.Size.Height;
-					if (flag6)
+					if (e.Y + this.panew.Size.Height <= this.cal.Size.Height)
 					{
-						num2 = e.Y;
+						y = e.Y;
 					}
 					else
 					{
-						num2 = this.cal.Size.Height - this.panew.Size.Height;
+						y = this.cal.Size.Height - this.panew.Size.Height;
 					}
-					this.panew.Location = new Point(num, num2);
+					this.panew.Location = new Point(x, y);
 					this.panew.Visible = true;
 				}
 			}
@@ -153,12 +133,12 @@ namespace hospital.Dialogs
 			this.panew.Visible = false;
 
 
-			new hospital.Dialogs.diasearch(false);
+			new diasearch(false);
 			
 			// A booking is made only when this value is above zero.
 			if (functions.Val(functions.pass_value)>0.0)
 			{
-				hospital.Dialogs.diaappointment dia = new hospital.Dialogs.diaappointment(int.Parse(functions.Val(functions.pass_value).ToString()), functions.conn.get_value("Select Concat(sname, ' ', onames) As patient From patients Where p_id = " + int.Parse(functions.Val(functions.pass_value).ToString())), DateTime.Parse(this.lbldnew.Text));
+				new diaappointment(int.Parse(functions.Val(functions.pass_value).ToString()), functions.conn.get_value("Select Concat(sname, ' ', onames) As patient From patients Where p_id = " + int.Parse(functions.Val(functions.pass_value).ToString())), DateTime.Parse(this.lbldnew.Text));
 				
 			}
 			
@@ -174,7 +154,7 @@ namespace hospital.Dialogs
 				if (functions.Val(functions.pass_value)>0.0)
 			{
 				// lbldate holds the same text as lbldnew.
-				diaappointment dia = new diaappointment(int.Parse(functions.Val(functions.pass_value).ToString()), functions.conn.get_value("Select Concat(sname, ' ', onames) As patient From patients Where p_id = " + int.Parse(functions.Val(functions.pass_value).ToString())), DateTime.Parse(this.lbldate.Text));
+				new diaappointment(int.Parse(functions.Val(functions.pass_value).ToString()), functions.conn.get_value("Select Concat(sname, ' ', onames) As patient From patients Where p_id = " + int.Parse(functions.Val(functions.pass_value).ToString())), DateTime.Parse(this.lbldate.Text));
 			}
 			this.Appointments();
 		}

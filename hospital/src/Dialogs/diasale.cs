@@ -186,18 +186,17 @@ namespace hospital.Dialogs
 
         private void cmbmode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            InputBox input;
             if (cmbmode.SelectedIndex == 0) return;
 
             while (true)
             {
                 if (cmbmode.SelectedIndex >= 3)
                 {
-                    input = new InputBox(cmbmode.Text, "Please enter the " + cmbmode.Text + " number:");
+                    new InputBox(cmbmode.Text, "Please enter the " + cmbmode.Text + " number:");
                 }
                 if (cmbmode.SelectedIndex < 3)
                 {
-                    input = new InputBox(cmbmode.Text, "Please enter the " + cmbmode.Text + " transaction code:");
+                    new InputBox(cmbmode.Text, "Please enter the " + cmbmode.Text + " transaction code:");
                 }
 
                 if (Shared.functions.pass_value == "")
