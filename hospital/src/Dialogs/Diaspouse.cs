@@ -1,5 +1,4 @@
 using hospital.Shared;
-using mysql_db;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -100,7 +99,7 @@ namespace hospital.Dialogs
 
         private void diaspouse_Load(object sender, EventArgs e)
         {
-            DataTable dataTables = functions.conn.fetch_data(string.Concat("Select * From pa_spouse Where p_id = ", this.p_id.ToString()));
+            DataTable dataTables = functions.conn.fetch_data("Select * From pa_spouse Where p_id = " + this.p_id.ToString());
             if (dataTables.Rows.Count != 0)
             {
                 this.sp_id = int.Parse(dataTables.Rows[0][0].ToString());
@@ -115,8 +114,7 @@ namespace hospital.Dialogs
             }
             else
             {
-                int num = this.gender.ToLower().StartsWith("m") ? 0 : 1;
-                this.cmbrel.SelectedIndex = num;
+                this.cmbrel.SelectedIndex = this.gender.ToLower().StartsWith("m") ? 0 : 1;
                 this.sp_id = 0;
             }
         }
@@ -160,48 +158,36 @@ namespace hospital.Dialogs
             this.SuspendLayout();
             this.btndel.Cursor = Cursors.Hand;
             this.btndel.Enabled = false;
-            Font font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.btndel.Font = font;
-            Image image = (Image)componentResourceManager.GetObject("btndel.Image");
-            this.btndel.Image = image;
+            this.btndel.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.btndel.Image = (Image)componentResourceManager.GetObject("btndel.Image");
             this.btndel.ImageAlign = ContentAlignment.MiddleLeft;
-            Point point = new Point(332, 219);
-            this.btndel.Location = point;
+            this.btndel.Location = new Point(332, 219);
             this.btndel.Name = "btndel";
-            Size size = new Size(64, 25);
-            this.btndel.Size = size;
+            this.btndel.Size = new Size(64, 25);
             this.btndel.TabIndex = 46;
             this.btndel.Text = "Delete";
             this.btndel.TextAlign = ContentAlignment.MiddleRight;
             this.btndel.UseVisualStyleBackColor = true;
             this.btndel.Click += new EventHandler(this.btndel_Click);
             this.btnclear.Cursor = Cursors.Hand;
-            Font font1 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.btnclear.Font = font1;
-            Image image1 = (Image)componentResourceManager.GetObject("btnclear.Image");
-            this.btnclear.Image = image1;
+            this.btnclear.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.btnclear.Image = (Image)componentResourceManager.GetObject("btnclear.Image");
             this.btnclear.ImageAlign = ContentAlignment.MiddleLeft;
-            Point point1 = new Point(237, 219);
-            this.btnclear.Location = point1;
+            this.btnclear.Location = new Point(237, 219);
             this.btnclear.Name = "btnclear";
-            Size size1 = new Size(69, 25);
-            this.btnclear.Size = size1;
+            this.btnclear.Size = new Size(69, 25);
             this.btnclear.TabIndex = 45;
             this.btnclear.Text = "Clear";
             this.btnclear.TextAlign = ContentAlignment.MiddleRight;
             this.btnclear.UseVisualStyleBackColor = true;
             this.btnclear.Click += new EventHandler(this.btnclear_Click);
             this.btnregister.Cursor = Cursors.Hand;
-            Font font2 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.btnregister.Font = font2;
-            Image image2 = (Image)componentResourceManager.GetObject("btnregister.Image");
-            this.btnregister.Image = image2;
+            this.btnregister.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.btnregister.Image = (Image)componentResourceManager.GetObject("btnregister.Image");
             this.btnregister.ImageAlign = ContentAlignment.MiddleLeft;
-            Point point2 = new Point(144, 219);
-            this.btnregister.Location = point2;
+            this.btnregister.Location = new Point(144, 219);
             this.btnregister.Name = "btnregister";
-            Size size2 = new Size(75, 25);
-            this.btnregister.Size = size2;
+            this.btnregister.Size = new Size(75, 25);
             this.btnregister.TabIndex = 44;
             this.btnregister.Text = "Register";
             this.btnregister.TextAlign = ContentAlignment.MiddleRight;
@@ -213,67 +199,47 @@ namespace hospital.Dialogs
             this.groupBox7.Controls.Add(this.label16);
             this.groupBox7.Controls.Add(this.label18);
             this.groupBox7.Controls.Add(this.txtphone);
-            Point point3 = new Point(12, 110);
-            this.groupBox7.Location = point3;
+            this.groupBox7.Location = new Point(12, 110);
             this.groupBox7.Name = "groupBox7";
-            Size size3 = new Size(525, 99);
-            this.groupBox7.Size = size3;
+            this.groupBox7.Size = new Size(525, 99);
             this.groupBox7.TabIndex = 43;
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "Contact Details";
-            Font font3 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtemail.Font = font3;
-            Point point4 = new Point(301, 25);
-            this.txtemail.Location = point4;
+            this.txtemail.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtemail.Location = new Point(301, 25);
             this.txtemail.Name = "txtemail";
-            Size size4 = new Size(217, 25);
-            this.txtemail.Size = size4;
+            this.txtemail.Size = new Size(217, 25);
             this.txtemail.TabIndex = 6;
             this.label15.AutoSize = true;
-            Font font4 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label15.Font = font4;
-            Point point5 = new Point(255, 29);
-            this.label15.Location = point5;
+            this.label15.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label15.Location = new Point(255, 29);
             this.label15.Name = "label15";
-            Size size5 = new Size(40, 15);
-            this.label15.Size = size5;
+            this.label15.Size = new Size(40, 15);
             this.label15.TabIndex = 11;
             this.label15.Text = "Email:";
-            Font font5 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtaddress.Font = font5;
-            Point point6 = new Point(77, 58);
-            this.txtaddress.Location = point6;
+            this.txtaddress.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtaddress.Location = new Point(77, 58);
             this.txtaddress.Name = "txtaddress";
-            Size size6 = new Size(441, 25);
-            this.txtaddress.Size = size6;
+            this.txtaddress.Size = new Size(441, 25);
             this.txtaddress.TabIndex = 7;
             this.label16.AutoSize = true;
-            Font font6 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label16.Font = font6;
-            Point point7 = new Point(11, 62);
-            this.label16.Location = point7;
+            this.label16.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label16.Location = new Point(11, 62);
             this.label16.Name = "label16";
-            Size size7 = new Size(55, 15);
-            this.label16.Size = size7;
+            this.label16.Size = new Size(55, 15);
             this.label16.TabIndex = 6;
             this.label16.Text = "Address:";
             this.label18.AutoSize = true;
-            Font font7 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label18.Font = font7;
-            Point point8 = new Point(14, 28);
-            this.label18.Location = point8;
+            this.label18.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label18.Location = new Point(14, 28);
             this.label18.Name = "label18";
-            Size size8 = new Size(46, 15);
-            this.label18.Size = size8;
+            this.label18.Size = new Size(46, 15);
             this.label18.TabIndex = 4;
             this.label18.Text = "Phone:";
-            Font font8 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtphone.Font = font8;
-            Point point9 = new Point(77, 25);
-            this.txtphone.Location = point9;
+            this.txtphone.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtphone.Location = new Point(77, 25);
             this.txtphone.Name = "txtphone";
-            Size size9 = new Size(156, 25);
-            this.txtphone.Size = size9;
+            this.txtphone.Size = new Size(156, 25);
             this.txtphone.TabIndex = 5;
             this.groupBox8.Controls.Add(this.txtid);
             this.groupBox8.Controls.Add(this.txtonames);
@@ -283,94 +249,65 @@ namespace hospital.Dialogs
             this.groupBox8.Controls.Add(this.label21);
             this.groupBox8.Controls.Add(this.label22);
             this.groupBox8.Controls.Add(this.txtsname);
-            Point point10 = new Point(12, 13);
-            this.groupBox8.Location = point10;
+            this.groupBox8.Location = new Point(12, 13);
             this.groupBox8.Name = "groupBox8";
-            Size size10 = new Size(525, 91);
-            this.groupBox8.Size = size10;
+            this.groupBox8.Size = new Size(525, 91);
             this.groupBox8.TabIndex = 42;
             this.groupBox8.TabStop = false;
             this.groupBox8.Text = "General Details";
-            Font font9 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtid.Font = font9;
-            Point point11 = new Point(342, 19);
-            this.txtid.Location = point11;
+            this.txtid.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtid.Location = new Point(342, 19);
             this.txtid.Name = "txtid";
-            Size size11 = new Size(169, 25);
-            this.txtid.Size = size11;
+            this.txtid.Size = new Size(169, 25);
             this.txtid.TabIndex = 2;
-            Font font10 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtonames.Font = font10;
-            Point point12 = new Point(342, 57);
-            this.txtonames.Location = point12;
+            this.txtonames.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtonames.Location = new Point(342, 57);
             this.txtonames.Name = "txtonames";
-            Size size12 = new Size(169, 25);
-            this.txtonames.Size = size12;
+            this.txtonames.Size = new Size(169, 25);
             this.txtonames.TabIndex = 4;
             this.label20.AutoSize = true;
-            Font font11 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label20.Font = font11;
-            Point point13 = new Point(247, 61);
-            this.label20.Location = point13;
+            this.label20.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label20.Location = new Point(247, 61);
             this.label20.Name = "label20";
-            Size size13 = new Size(85, 15);
-            this.label20.Size = size13;
+            this.label20.Size = new Size(85, 15);
             this.label20.TabIndex = 5;
             this.label20.Text = "Other Names:";
             this.label19.AutoSize = true;
-            Font font12 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label19.Font = font12;
-            Point point14 = new Point(288, 23);
-            this.label19.Location = point14;
+            this.label19.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label19.Location = new Point(288, 23);
             this.label19.Name = "label19";
-            Size size14 = new Size(44, 15);
-            this.label19.Size = size14;
+            this.label19.Size = new Size(44, 15);
             this.label19.TabIndex = 6;
             this.label19.Text = "ID. No:";
-            Font font13 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.cmbrel.Font = font13;
+            this.cmbrel.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbrel.FormattingEnabled = true;
-            ComboBox.ObjectCollection objectCollections = this.cmbrel.Items;
-            object[] objArray = new object[] { "Husband", "Wife", "" };
-            objectCollections.AddRange(objArray);
-            Point point15 = new Point(90, 19);
-            this.cmbrel.Location = point15;
+            this.cmbrel.Items.AddRange(new object[] { "Husband", "Wife", "" });
+            this.cmbrel.Location = new Point(90, 19);
             this.cmbrel.Name = "cmbrel";
-            Size size15 = new Size(192, 25);
-            this.cmbrel.Size = size15;
+            this.cmbrel.Size = new Size(192, 25);
             this.cmbrel.TabIndex = 1;
             this.label21.AutoSize = true;
-            Font font14 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label21.Font = font14;
-            Point point16 = new Point(6, 23);
-            this.label21.Location = point16;
+            this.label21.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label21.Location = new Point(6, 23);
             this.label21.Name = "label21";
-            Size size16 = new Size(78, 15);
-            this.label21.Size = size16;
+            this.label21.Size = new Size(78, 15);
             this.label21.TabIndex = 18;
             this.label21.Text = "Relationship:";
             this.label22.AutoSize = true;
-            Font font15 = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.label22.Font = font15;
-            Point point17 = new Point(18, 61);
-            this.label22.Location = point17;
+            this.label22.Font = new Font("Calibri", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            this.label22.Location = new Point(18, 61);
             this.label22.Name = "label22";
-            Size size17 = new Size(60, 15);
-            this.label22.Size = size17;
+            this.label22.Size = new Size(60, 15);
             this.label22.TabIndex = 4;
             this.label22.Text = "Surname:";
-            Font font16 = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.txtsname.Font = font16;
-            Point point18 = new Point(90, 57);
-            this.txtsname.Location = point18;
+            this.txtsname.Font = new Font("Times New Roman", 11.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.txtsname.Location = new Point(90, 57);
             this.txtsname.Name = "txtsname";
-            Size size18 = new Size(151, 25);
-            this.txtsname.Size = size18;
+            this.txtsname.Size = new Size(151, 25);
             this.txtsname.TabIndex = 3;
             this.err.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             this.err.ContainerControl = this;
-            SizeF sizeF = new SizeF(6f, 13f);
-            this.AutoScaleDimensions = sizeF;
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Beige;
             this.ClientSize = new Size(549, 257);
@@ -381,11 +318,9 @@ namespace hospital.Dialogs
             this.Controls.Add(this.groupBox8);
             this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
             this.MaximizeBox = false;
-            Size size19 = new Size(565, 295);
-            this.MaximumSize = size19;
+            this.MaximumSize = new Size(565, 295);
             this.MinimizeBox = false;
-            Size size20 = new Size(565, 295);
-            this.MinimumSize = size20;
+            this.MinimumSize = new Size(565, 295);
             this.Name = "diaspouse";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Spouse Details";
@@ -400,9 +335,7 @@ namespace hospital.Dialogs
 
         private bool pt_check()
         {
-            bool flag;
-            ErrorProvider errorProvider = this.err;
-            errorProvider.Clear();
+            this.err.Clear();
             if (string.IsNullOrEmpty(this.txtsname.Text) || string.IsNullOrEmpty(this.txtonames.Text) || string.IsNullOrEmpty(this.cmbrel.Text) || string.IsNullOrEmpty(this.txtphone.Text))
             {
                 if (string.IsNullOrEmpty(this.txtonames.Text))
@@ -421,13 +354,9 @@ namespace hospital.Dialogs
                 {
                     this.err.SetError(this.txtphone, "Required.");
                 }
-                flag = false;
+                return false;
             }
-            else
-            {
-                flag = true;
-            }
-            return flag;
+            return true;
         }
 
         private void pt_clear()
@@ -447,9 +376,8 @@ namespace hospital.Dialogs
             {
                 try
                 {
-                    db_connection dbConnection = functions.conn;
-                    string str = string.Concat(new string[] { "Insert Into pa_spouse(p_id, sname, onames, id_no, phone, email, address, rel) Values(", this.p_id.ToString(), ", '", functions.conn.sql_check(this.txtsname.Text), "', '", functions.conn.sql_check(this.txtonames.Text), "', '", functions.conn.sql_check(this.txtid.Text), "', '", functions.conn.sql_check(functions.conn.is_phone_number(this.txtphone.Text)), "', '", functions.conn.sql_check(this.txtemail.Text), "', '", functions.conn.sql_check(this.txtaddress.Text), "', '", functions.conn.sql_check(this.cmbrel.Text), "')" });
-                    if (dbConnection.Execute(str))
+                    string str = "Insert Into pa_spouse(p_id, sname, onames, id_no, phone, email, address, rel) Values(" + this.p_id.ToString() + ", '" + functions.conn.sql_check(this.txtsname.Text) + "', '" + functions.conn.sql_check(this.txtonames.Text) + "', '" + functions.conn.sql_check(this.txtid.Text) + "', '" + functions.conn.sql_check(functions.conn.is_phone_number(this.txtphone.Text)) + "', '" + functions.conn.sql_check(this.txtemail.Text) + "', '" + functions.conn.sql_check(this.txtaddress.Text) + "', '" + functions.conn.sql_check(this.cmbrel.Text) + "')";
+                    if (functions.conn.Execute(str))
                     {
                         this.Close();
                     }
@@ -471,9 +399,8 @@ namespace hospital.Dialogs
             {
                 try
                 {
-                    db_connection dbConnection = functions.conn;
-                    string str = string.Concat(new string[] { "UPDATE pa_spouse SET sname = '", functions.conn.sql_check(this.txtsname.Text), "', onames = '", functions.conn.sql_check(this.txtonames.Text), "', id_no = '", functions.conn.sql_check(this.txtid.Text), "', phone = '", functions.conn.sql_check(functions.conn.is_phone_number(this.txtphone.Text)), "', email = '", functions.conn.sql_check(this.txtemail.Text), "', address = '", functions.conn.sql_check(this.txtaddress.Text), "', rel = '", functions.conn.sql_check(this.cmbrel.Text), "' WHERE sp_id = ", this.sp_id.ToString() });
-                    if (dbConnection.Execute(str))
+                    string str = "UPDATE pa_spouse SET sname = '" + functions.conn.sql_check(this.txtsname.Text) + "', onames = '" + functions.conn.sql_check(this.txtonames.Text) + "', id_no = '" + functions.conn.sql_check(this.txtid.Text) + "', phone = '" + functions.conn.sql_check(functions.conn.is_phone_number(this.txtphone.Text)) + "', email = '" + functions.conn.sql_check(this.txtemail.Text) + "', address = '" + functions.conn.sql_check(this.txtaddress.Text) + "', rel = '" + functions.conn.sql_check(this.cmbrel.Text) + "' WHERE sp_id = " + this.sp_id.ToString();
+                    if (functions.conn.Execute(str))
                     {
                         this.Close();
                     }
