@@ -32,7 +32,6 @@ namespace myfunctions {
         x[3] = " Million ";                                         
         x[4] = " Billion ";                                         
         x[5] = " Trillion ";                                        
-        amount = Convert.ToString(amount);                        
         int Pos = Strings.InStr(amount, ".", CompareMethod.Binary);
         if (Pos > 0)                                              
         {
@@ -49,29 +48,27 @@ namespace myfunctions {
             else
                 m = GetHundreds(amount);                          
             if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(m, "", false)))            
-                res = m + x[Conversions.ToInteger(i)] + res;      
+                res = m + x[i] + res;
             if (Strings.Len(amount) > 3)                          
                                                                   
                 amount = amount.Substring(0, checked(Strings.Len(amount) - 3));
             else
                 amount = "";                                      
-            i = Conversions.ToInteger(Operators.AddObject(i, 1));                      
+            i++;
         }
-        object Num = res;                                         
-        if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(Num, "", false)))                  
+        if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(res, "", false)))                  
             res = "zero Shillings" ;                              
         else
         {
-            if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(Num, "One", false)))              
+            if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(res, "One", false)))              
                 res = "One Shilling";                            
             else
                 res = res + " Shillings";                         
         }
-        object cnt = f;                                           
-        if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(cnt, "", false))) { }                   
+        if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(f, "", false))) { }                   
         else
         {
-            if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(cnt, "One", false)))             
+            if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(f, "One", false)))             
                 f = " and One Cent";                              
             else
                 f = " and " + f + " Cents";                       
