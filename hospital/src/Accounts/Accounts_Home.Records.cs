@@ -132,17 +132,17 @@ namespace hospital.Accounts
 
 		private void txtSearchOTC_TextChanged(object sender, EventArgs e)
 		{
-			this.load_otp_sales();
+			this.load_otc_sales();
 		}
 
 		private void dtpTo_ValueChanged(object sender, EventArgs e)
 		{
-			this.load_otp_sales();
+			this.load_otc_sales();
 		}
 
 		private void dtpfrom_ValueChanged(object sender, EventArgs e)
 		{
-			this.load_otp_sales();
+			this.load_otc_sales();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -248,7 +248,7 @@ namespace hospital.Accounts
                     // reads "... SUMMARY - MARCH" followed by the year.
                     dr[0] = dt.Rows[i]["or_name"].ToString() + " SUMMARY - " + this.dtprt.Value.ToString("MMMM yyyy").ToUpper();
                     dr[1] = "";
-                    dr[2] = dt.Rows[i]["id"].ToString() ?? "";
+                    dr[2] = dt.Rows[i]["id"].ToString();
                     dr[3] = dt.Rows[i]["patient"].ToString();
                     dr[4] = dt.Rows[i]["c_name"].ToString();
                     dr[5] = dt.Rows[i]["f_name"].ToString();
@@ -298,7 +298,7 @@ namespace hospital.Accounts
                     MessageBox.Show("The invoice was not saved. Please try again.", "Invoice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                int inv_id = int.Parse((inv_no + 1).ToString());
+                int inv_id = (int)(inv_no + 1);
 
                 for (int i = 0; i < dgr.Rows.Count; i++)
                 {

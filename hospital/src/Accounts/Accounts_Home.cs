@@ -276,11 +276,11 @@ namespace hospital.Accounts
                 // The upper bound is midnight tomorrow, so receipts from any time today are
                 // included.
                 dtpTo.Value = DateTime.Today.AddDays(1);
-                load_otp_sales();
+                load_otc_sales();
             }
         }
 
-        private void load_otp_sales()
+        private void load_otc_sales()
         {
             try
             {

@@ -29,10 +29,10 @@ namespace hospital.Dialogs
 
         private void diainvoices_Load(object sender, EventArgs e)
         {
-            this.loadd();
+            this.load_invoices();
         }
 
-        private void loadd()
+        private void load_invoices()
         {
             // The total is a SUM over no rows when an invoice has no bill lines, so it comes back
             // NULL, not zero.
@@ -92,7 +92,7 @@ namespace hospital.Dialogs
                 // SQL literal.
                 string claimNo = functions.pass_value.Replace("\\", "\\\\").Replace("'", "''");
                 functions.conn.Execute("Update invoices Set claimno = '" + claimNo + "' Where id = " + this.id);
-                this.loadd();
+                this.load_invoices();
             }
         }
 
@@ -114,14 +114,14 @@ namespace hospital.Dialogs
                 {
                     functions.Owed(Convert.ToInt32(visit["v_id"]));
                 }
-                this.loadd();
+                this.load_invoices();
             }
         }
 
         private void editInvoiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
             new diaeditinvoice(this.id);
-            this.loadd();
+            this.load_invoices();
         }
 
         protected override void Dispose(bool disposing)

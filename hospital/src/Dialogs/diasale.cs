@@ -10,16 +10,15 @@ namespace hospital.Dialogs
         private double v_id;
         private string code = "";
         private string p_id = "0";
-        private string dttt;
+        private string receipt_date;
 
         public diasale(double total_cost, int visit_id, string payer_name, string _date)
         {
             // Initialize variables
-            dttt = DateTime.Now.ToString("yyyy-MM-dd H:mm:ss");
             total = total_cost;
             v_id = visit_id;
             code = "";
-            dttt = _date;
+            receipt_date = _date;
 
             // Get payer ID
             p_id = Shared.functions.Val(Shared.functions.conn.get_value("Select p_id From visits Where v_id = " + v_id.ToString())).ToString();
@@ -64,7 +63,7 @@ namespace hospital.Dialogs
                     // OTC payment processing
                     string insertOtc = "Insert Into otc_pay_receipt(p_id, total_amount, discount, issued, mode, code, s_id, _date) Values('" + 
                         0 + "', " + txtcost.Text + ", " + Shared.functions.Val(txtdiscount.Text) + ", " + Shared.functions.Val(txtpaid.Text) + ", '" + SqlText(cmbmode.Text) + "', '" + SqlText(code) + 
-                        "', " + Shared.functions.user.Rows[0]["s_id"].ToString() + ", '" + SqlText(dttt) + "')";
+                        "', " + Shared.functions.user.Rows[0]["s_id"].ToString() + ", '" + SqlText(receipt_date) + "')";
 
                     if (Shared.functions.conn.Execute(insertOtc))
                     {
@@ -84,8 +83,8 @@ namespace hospital.Dialogs
                 {
                     // Standard payment processing
                     string insertPay = "Insert Into pay_receipt(p_id, total_amount, discount, issued, mode, code, s_id, _date,v_id) Values('" +
-                        SqlText(p_id.ToString()) + "', " + txtcost.Text + ", " + Shared.functions.Val(txtdiscount.Text) + ", " + Shared.functions.Val(txtpaid.Text) + ", '" + SqlText(cmbmode.Text) + "', '" + SqlText(code) + 
-                        "', " + Shared.functions.user.Rows[0]["s_id"].ToString() + ", '" + SqlText(dttt) + "'," + v_id + ")";
+                        SqlText(p_id) + "', " + txtcost.Text + ", " + Shared.functions.Val(txtdiscount.Text) + ", " + Shared.functions.Val(txtpaid.Text) + ", '" + SqlText(cmbmode.Text) + "', '" + SqlText(code) + 
+                        "', " + Shared.functions.user.Rows[0]["s_id"].ToString() + ", '" + SqlText(receipt_date) + "'," + v_id + ")";
 
                     if (Shared.functions.conn.Execute(insertPay))
                     {

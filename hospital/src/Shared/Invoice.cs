@@ -85,9 +85,9 @@ namespace hospital.Shared
                 {
                     // The logo is centred in a 100-unit-wide box. With CurrentX at 0, x = (560 -
                     // 100) / 2 = 230.
-                    var xx = CurrentX + (ReceiptWidth - 100) / 2;
+                    var Left = CurrentX + (ReceiptWidth - 100) / 2;
                     img_y = 70;
-                    g.DrawImage(img, xx, CurrentY + 5, 100, 70);
+                    g.DrawImage(img, Left, CurrentY + 5, 100, 70);
                 }
             }
 
@@ -100,13 +100,13 @@ namespace hospital.Shared
             InvTitleHeight = (int)this.ReceiptFont.GetHeight(g);
             InvSubTitleHeight = (int)this.ReceiptFont.GetHeight(g);
 
-            int xxx = (int)g.MeasureString(functions.biz_name, header1).Width;
-            int xxx3 = (int)g.MeasureString(functions.biz_address, this.ReceiptFont).Width;
-            int xxx4 = (int)g.MeasureString(functions.biz_phone, this.ReceiptFont).Width;
+            int Left_Name = (int)g.MeasureString(functions.biz_name, header1).Width;
+            int Left_Add = (int)g.MeasureString(functions.biz_address, this.ReceiptFont).Width;
+            int Left_Phone = (int)g.MeasureString(functions.biz_phone, this.ReceiptFont).Width;
 
-            int L_Center_Title = CurrentX + (ReceiptWidth - xxx) / 2;
-            int L_Center_Title3 = CurrentX + (ReceiptWidth - xxx3) / 2;
-            int L_Center_Title4 = CurrentX + (ReceiptWidth - xxx4) / 2;
+            int L_Center_Title = CurrentX + (ReceiptWidth - Left_Name) / 2;
+            int L_Center_Title3 = CurrentX + (ReceiptWidth - Left_Add) / 2;
+            int L_Center_Title4 = CurrentX + (ReceiptWidth - Left_Phone) / 2;
 
             int L_Center_Title2 = CurrentX + (ReceiptWidth - (int)g.MeasureString(vat_pin, header1).Width) / 2;
 
@@ -185,28 +185,28 @@ namespace hospital.Shared
             g.DrawString("PATIENT NO.", TotalFont, BlackBrush, leftMargin + 10, CurrentY + 6);
             // Each patient column is a fifth of ReceiptWidth: 560 / 5 = 112. The headings
             // therefore start at x = 30, 142, 254, 366 and 478.
-            g.DrawString("HMO NO.", TotalFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()), CurrentY + 6);
-            g.DrawString("AGE", TotalFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY + 6);
-            g.DrawString("SEX", TotalFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 3, CurrentY + 6);
-            g.DrawString("CLAIM NO.", TotalFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 4, CurrentY + 6);
+            g.DrawString("HMO NO.", TotalFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5, CurrentY + 6);
+            g.DrawString("AGE", TotalFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5 * 2, CurrentY + 6);
+            g.DrawString("SEX", TotalFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5 * 3, CurrentY + 6);
+            g.DrawString("CLAIM NO.", TotalFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5 * 4, CurrentY + 6);
 
             g.DrawLine(Dotted_Line, leftMargin, CurrentY, ReceiptWidth, CurrentY);
 
             CurrentY += ReceiptFontHeight + 16;
             // Pads the patient id to six digits, so 123 prints as 000123.
             g.DrawString(string.Format("{0:000000.#}", patient_id), ReceiptFont, BlackBrush, leftMargin + 10, CurrentY + 6);
-            g.DrawString(functions.conn.get_value("Select hmno From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()), CurrentY + 6);
+            g.DrawString(functions.conn.get_value("Select hmno From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5, CurrentY + 6);
             // Age is in whole years since the birth date.
-            g.DrawString(functions.patient_age(patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY + 6);
-            g.DrawString(functions.conn.get_value("Select SUBSTR(IFNULL(sex, ' '), 1, 1) From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 3, CurrentY + 6);
-            g.DrawString(functions.conn.get_value("Select claimno From invoices Where id = " + int.Parse(dt.Rows[0]["inv_no"].ToString()).ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + int.Parse((ReceiptWidth / 5).ToString()) * 4, CurrentY + 6);
+            g.DrawString(functions.patient_age(patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5 * 2, CurrentY + 6);
+            g.DrawString(functions.conn.get_value("Select SUBSTR(IFNULL(sex, ' '), 1, 1) From patients Where p_id = " + patient_id.ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5 * 3, CurrentY + 6);
+            g.DrawString(functions.conn.get_value("Select claimno From invoices Where id = " + int.Parse(dt.Rows[0]["inv_no"].ToString()).ToString()), ReceiptFont, BlackBrush, leftMargin + 10 + ReceiptWidth / 5 * 4, CurrentY + 6);
             g.DrawLine(Dotted_Line, leftMargin, CurrentY, ReceiptWidth, CurrentY);
             CurrentY += ReceiptFontHeight + 10;
 
-            g.DrawLine(Dotted_Line, leftMargin + int.Parse((ReceiptWidth / 5).ToString()), CurrentY, leftMargin + int.Parse((ReceiptWidth / 5).ToString()), CurrentY - 50);
-            g.DrawLine(Dotted_Line, leftMargin + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY, leftMargin + int.Parse((ReceiptWidth / 5).ToString()) * 2, CurrentY - 50);
-            g.DrawLine(Dotted_Line, int.Parse((ReceiptWidth / 5).ToString()) * 3, CurrentY, int.Parse((ReceiptWidth / 5).ToString()) * 3, CurrentY - 50);
-            g.DrawLine(Dotted_Line, int.Parse((ReceiptWidth / 5).ToString()) * 4, CurrentY, int.Parse((ReceiptWidth / 5).ToString()) * 4, CurrentY - 50);
+            g.DrawLine(Dotted_Line, leftMargin + ReceiptWidth / 5, CurrentY, leftMargin + ReceiptWidth / 5, CurrentY - 50);
+            g.DrawLine(Dotted_Line, leftMargin + ReceiptWidth / 5 * 2, CurrentY, leftMargin + ReceiptWidth / 5 * 2, CurrentY - 50);
+            g.DrawLine(Dotted_Line, ReceiptWidth / 5 * 3, CurrentY, ReceiptWidth / 5 * 3, CurrentY - 50);
+            g.DrawLine(Dotted_Line, ReceiptWidth / 5 * 4, CurrentY, ReceiptWidth / 5 * 4, CurrentY - 50);
 
             g.DrawString("QTY", TotalFont, BlackBrush, Offset, CurrentY + 3);
             g.DrawString("DESCRIPTION", TotalFont, BlackBrush, Offset + 55, CurrentY + 3);

@@ -66,9 +66,9 @@ namespace hospital.Shared
             {
                 using (System.Drawing.Image img = System.Drawing.Image.FromFile(InvImage))
                 {
-                    var xx = CurrentX + (ReceiptWidth - 100) / 2;
+                    var Left = CurrentX + (ReceiptWidth - 100) / 2;
                     img_y = 70;
-                    g.DrawImage(img, xx, CurrentY + 5, 100, 70);
+                    g.DrawImage(img, Left, CurrentY + 5, 100, 70);
                 }
             }
 
@@ -81,13 +81,13 @@ namespace hospital.Shared
             InvTitleHeight = (int)this.ReceiptFont.GetHeight(g);
             InvSubTitleHeight = (int)this.ReceiptFont.GetHeight(g);
 
-            int xxx = (int)g.MeasureString(functions.biz_name, header1).Width;
-            int xxx3 = (int)g.MeasureString(functions.biz_address, this.ReceiptFont).Width;
-            int xxx4 = (int)g.MeasureString(functions.biz_phone, this.ReceiptFont).Width;
+            int Left_Name = (int)g.MeasureString(functions.biz_name, header1).Width;
+            int Left_Add = (int)g.MeasureString(functions.biz_address, this.ReceiptFont).Width;
+            int Left_Phone = (int)g.MeasureString(functions.biz_phone, this.ReceiptFont).Width;
 
-            int L_Center_Title = CurrentX + (ReceiptWidth - xxx) / 2;
-            int L_Center_Title3 = CurrentX + (ReceiptWidth - xxx3) / 2;
-            int L_Center_Title4 = CurrentX + (ReceiptWidth - xxx4) / 2;
+            int L_Center_Title = CurrentX + (ReceiptWidth - Left_Name) / 2;
+            int L_Center_Title3 = CurrentX + (ReceiptWidth - Left_Add) / 2;
+            int L_Center_Title4 = CurrentX + (ReceiptWidth - Left_Phone) / 2;
 
             // The title is measured in header2, the same font it is drawn in, so the centring
             // matches the printed width.

@@ -27,7 +27,7 @@ namespace hospital.Shared
 		int topMargin;
 		int ReceiptWidth;
 		int AmountPosition = 300;
-		int dummy = 0;
+		int headerLeft = 0;
 
 
 		double tax_this = 0;
@@ -99,7 +99,7 @@ namespace hospital.Shared
 			CurrentY = topMargin;
 			// The header is centred from the page's left margin bound, while body lines start at
 			// the fixed leftMargin.
-			CurrentX = dummy;
+			CurrentX = headerLeft;
 			// Stays 0 when the logo file is missing, so the name is not pushed down.
 			int ImageHeight = 0;
 			if (System.IO.File.Exists(InvImage))
@@ -179,7 +179,7 @@ namespace hospital.Shared
 			g.DrawString("AMOUNT", ReceiptFont, BlackBrush, PriceX + 95, CurrentY);
 			CurrentY = CurrentY + 16;
 			// With ReceiptWidth 100 the rule ends at x = 270.
-			g.DrawLine(Pens.Black, leftMargin, CurrentY, float.Parse((ReceiptWidth * 2.7).ToString()), CurrentY);
+			g.DrawLine(Pens.Black, leftMargin, CurrentY, (float)(ReceiptWidth * 2.7), CurrentY);
 			CurrentY = CurrentY + 8;
 
 			while (index < items)
@@ -331,7 +331,7 @@ namespace hospital.Shared
 			try
 			{
 				leftMargin = 20;
-				dummy = e.MarginBounds.Left;
+				headerLeft = e.MarginBounds.Left;
 				rightMargin = e.MarginBounds.Right;
 				topMargin = 20;
 				ReceiptWidth = 100;//used for line adjustments only (for amount)
