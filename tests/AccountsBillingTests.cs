@@ -1,4 +1,4 @@
-// Accounts (jobs 12-15): the payment queue and diasale, finding a visit, invoices, balances.
+// Accounts: the payment queue and diasale, finding a visit, invoices, balances.
 using System;
 using System.IO;
 using System.Linq;

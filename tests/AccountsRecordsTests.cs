@@ -1,4 +1,4 @@
-// Accounts jobs 16-18 (statements, records, OTC sales) and printing (job 24: Receipt, Invoice, PrintPreview).
+// Accounts statements, records and OTC sales, and printing (Receipt, Invoice, PrintPreview).
 using System;
 using System.Data;
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-// Admin_Home jobs 8-11: price lists, pharmacy, staff distribution and reports.
+// Admin_Home: price lists, pharmacy, staff distribution and reports.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,4 @@
-// Administrator screen: staff records, user accounts and rights, business settings, backup and reload
-// (jobs 4-7).
+// Administrator screen: staff records, user accounts and rights, business settings, backup and reload.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

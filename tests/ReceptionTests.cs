@@ -1,4 +1,4 @@
-// Reception jobs 19-21: appointment lists and the patient number, the appointment calendar, spouse details.
+// Reception: appointment lists and the patient number, the appointment calendar, spouse details.
 using System;
 using System.Linq;
 using System.Reflection;

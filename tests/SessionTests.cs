@@ -1,4 +1,4 @@
-// Jobs 2 and 3: moving between departments (Jump to menus, status labels, functions.Switch), log out,
+// Sessions: moving between departments (Jump to menus, status labels, functions.Switch), log out,
 // change password, Wards; the Consultation, Lab and Pharmacy windows (opened by their switch codes).
 using System;
 using System.Linq;
