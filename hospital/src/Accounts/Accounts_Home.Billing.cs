@@ -41,20 +41,10 @@ namespace hospital.Accounts
                 functions.cost_payable = balance;
               
                 functions.otc = 0;
-                diasale f = null;
-
-                if (bill_id > 0)
-                {
-                    f = new diasale(balance, v_id, lblname.Text, dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss"));
-                }
-                else
-                {
-                    f = new diasale(balance, v_id, lblname.Text, dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss"));
-                }
+                diasale f = new diasale(balance, v_id, lblname.Text, dtpdt.Value.ToString("yyyy-MM-dd H:mm:ss"));
 
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    bool interim_payment = false;
                     double change = functions.change;
                     double paid_amount = functions.paid_amount;
 
@@ -65,7 +55,6 @@ namespace hospital.Accounts
                     else
                         total_amt = paid_amount + discount;
 
-                    double dbl_recv_amt = 0;
                     // Stays true only when every line of the payment is recorded.
                     bool posted = true;
 
@@ -73,9 +62,6 @@ namespace hospital.Accounts
                     {
                         try
                         {
-                            if (i == (dgr.Rows.Count - 1) && functions.Val(lbltoto.Text) > 0)
-                                interim_payment = true;
-
                             if (total_amt <= 0) break;
 
                             double dblCost = functions.Val(functions.conn.get_value("SELECT  cost FROM v_bill WHERE b_id = " + dgr.Rows[i].HeaderCell.Value.ToString())) - functions.Val(functions.conn.get_value("SELECT paid FROM v_bill WHERE b_id = " + dgr.Rows[i].HeaderCell.Value.ToString()));
@@ -95,9 +81,6 @@ namespace hospital.Accounts
 
                                 lbltoto.Text = (functions.Val(lbltoto.Text) - functions.Val(dgr.Rows[i].Cells[2].Value.ToString())).ToString();
 
-                            }
-                            else
-                            {
                             }
                         }
                         catch (Exception psw)
@@ -221,8 +204,7 @@ namespace hospital.Accounts
         }
         private void dgr_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex != 3) { }
-            else
+            if (e.ColumnIndex == 3)
             {
                 try
                 {
