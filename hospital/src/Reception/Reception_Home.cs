@@ -29,7 +29,7 @@ namespace hospital.Reception
         }
         //=================================================================
 
-        #region Patient User Registration
+        #region Appointments and the patient number
 
         private void Appointments()
         {
@@ -128,7 +128,7 @@ namespace hospital.Reception
             txtPatientId.Enabled = false;
             // Runs on every repaint of the panel. The next number is the highest p_id plus one, or
             // 1 when there are no patients.
-            txtPatientId.Text = hospital.Shared.functions.conn.get_value("SELECT IFNULL(MAX(p_id)+1,1) FROM patients");
+            txtPatientId.Text = functions.conn.get_value("SELECT IFNULL(MAX(p_id)+1,1) FROM patients");
         }
         private void rdbNew_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -137,7 +137,7 @@ namespace hospital.Reception
                 if (rdbNew.Checked)
                 {
                     txtPatientId.Enabled = false;
-                    txtPatientId.Text = hospital.Shared.functions.conn.get_value("SELECT IFNULL(MAX(p_id)+1,1) FROM patients");
+                    txtPatientId.Text = functions.conn.get_value("SELECT IFNULL(MAX(p_id)+1,1) FROM patients");
                 }
                 else
                 {
